@@ -1,0 +1,2 @@
+using System.Resources;
+using System.Runtime.CompilerServices;
