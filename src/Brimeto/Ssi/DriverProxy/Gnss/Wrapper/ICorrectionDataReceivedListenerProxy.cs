@@ -65,7 +65,7 @@ public class ICorrectionDataReceivedListenerProxy : IDisposable {
   }
 
   public virtual void onCorrectionDataReceivedUpdate(CorrectionDataReceivedUpdateProxy ntripDataReceivedUpdate) {
-    GnssNative.CSharp_ICorrectionDataReceivedListenerProxy_onCorrectionDataReceivedUpdate(swigCPtr, CorrectionDataReceivedUpdateProxy.GetCPtr(ntripDataReceivedUpdate));
+    GnssNative.CSharp_ICorrectionDataReceivedListenerProxy_onCorrectionDataReceivedUpdate(swigCPtr, CorrectionDataReceivedUpdateProxy.GetNativeHandle(ntripDataReceivedUpdate));
     // Native errors are stored rather than thrown across the boundary, so every call checks
     // afterwards and rethrows on the managed side.
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();

@@ -60,7 +60,7 @@ public class ICorrectionDataSourceBaseSettingsProxy : ICorrectionDataSourceAdvan
 
   public virtual void setCoordinates(CoordinatesProxy coordinates) {
     // A null argument passes a zero pointer to native code.
-    GnssNative.CSharp_ICorrectionDataSourceBaseSettingsProxy_setCoordinates(swigCPtr, CoordinatesProxy.GetCPtr(coordinates));
+    GnssNative.CSharp_ICorrectionDataSourceBaseSettingsProxy_setCoordinates(swigCPtr, CoordinatesProxy.GetNativeHandle(coordinates));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

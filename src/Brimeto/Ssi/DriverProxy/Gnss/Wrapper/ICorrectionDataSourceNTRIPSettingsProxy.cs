@@ -55,7 +55,7 @@ public class ICorrectionDataSourceNTRIPSettingsProxy : ICorrectionDataSourceTCPS
   public virtual void setMountPointRequestCallback(IMountPointRequestCallbackProxy callback) {
     // Only the callback's native pointer is passed. The managed proxy object is not stored here,
     // so the caller must keep it alive while it is registered.
-    GnssNative.CSharp_ICorrectionDataSourceNTRIPSettings_setMountPointRequestCallback(swigCPtr, IMountPointRequestCallbackProxy.GetCPtr(callback));
+    GnssNative.CSharp_ICorrectionDataSourceNTRIPSettings_setMountPointRequestCallback(swigCPtr, IMountPointRequestCallbackProxy.GetHandle(callback));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

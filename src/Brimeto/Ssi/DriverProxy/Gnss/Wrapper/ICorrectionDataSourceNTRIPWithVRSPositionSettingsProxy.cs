@@ -61,7 +61,7 @@ public class ICorrectionDataSourceNTRIPWithVRSPositionSettingsProxy : ICorrectio
 
   public virtual void setCoordinates(CoordinatesProxy coordinates) {
     // A null coordinates argument is passed as a zero handle.
-    GnssNative.CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettings_setCoordinates(swigCPtr, CoordinatesProxy.GetCPtr(coordinates));
+    GnssNative.CSharp_ICorrectionDataSourceNTRIPWithVRSPositionSettings_setCoordinates(swigCPtr, CoordinatesProxy.GetNativeHandle(coordinates));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

@@ -55,7 +55,7 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
     return (int)this.swigCPtr.Handle.ToInt64();
   }
   public virtual void onDeleteProgressUpdate(DeleteFilesProgressProxy deleteProgress) {
-    global::CorrectionSources.GnssNative.CSharp_IDeleteFilesProgressListenerProxy_onDeleteProgressUpdate(swigCPtr, DeleteFilesProgressProxy.getCPtr(deleteProgress));
+    global::CorrectionSources.GnssNative.CSharp_IDeleteFilesProgressListenerProxy_onDeleteProgressUpdate(swigCPtr, DeleteFilesProgressProxy.GetHandleRef(deleteProgress));
     if (global::CorrectionSources.GnssNative.PendingException.HasPendingException) throw global::CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
 

@@ -78,7 +78,7 @@ public class IDialInStatusListenerProxy : IDisposable {
   }
 
   public virtual void onDialInStatusChanged(DialInStatusUpdateProxy dialInStatusUpdate) {
-    CorrectionSources.GnssNative.CSharp_IDialInStatusListenerProxy_onDialInStatusChanged(swigCPtr, DialInStatusUpdateProxy.GetCPtr(dialInStatusUpdate));
+    CorrectionSources.GnssNative.CSharp_IDialInStatusListenerProxy_onDialInStatusChanged(swigCPtr, DialInStatusUpdateProxy.GetHandleRef(dialInStatusUpdate));
     if (CorrectionSources.GnssNative.PendingException.HasPendingException) throw CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
 

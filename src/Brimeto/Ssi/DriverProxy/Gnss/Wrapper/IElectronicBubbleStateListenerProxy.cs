@@ -75,7 +75,7 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   }
 
   public virtual void onElectronicBubbleStateUpdate(ElectronicBubbleStateUpdateProxy electronicBubbleStateUpdate) {
-    CorrectionSources.GnssNative.CSharp_IElectronicBubbleStateListenerProxy_onElectronicBubbleStateUpdate(swigCPtr, ElectronicBubbleStateUpdateProxy.GetCPtr(electronicBubbleStateUpdate));
+    CorrectionSources.GnssNative.CSharp_IElectronicBubbleStateListenerProxy_onElectronicBubbleStateUpdate(swigCPtr, ElectronicBubbleStateUpdateProxy.GetHandleRef(electronicBubbleStateUpdate));
     if (CorrectionSources.GnssNative.PendingException.HasPendingException) throw CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
 

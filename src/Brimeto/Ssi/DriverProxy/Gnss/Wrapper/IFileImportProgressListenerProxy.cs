@@ -101,7 +101,7 @@ public class IFileImportProgressListenerProxy : IDisposable { [ObjCRuntime.MonoP
   public virtual void onFileImportProgressUpdate(FileImportProgressProxy fileImportProgress) {
     // Calls the native base implementation; a derived class that overrides this is reached through
     // the callback instead.
-    GnssNative.CSharp_IFileImportProgressListenerProxy_onFileImportProgressUpdate(swigCPtr, FileImportProgressProxy.getCPtr(fileImportProgress));
+    GnssNative.CSharp_IFileImportProgressListenerProxy_onFileImportProgressUpdate(swigCPtr, FileImportProgressProxy.GetHandleRef(fileImportProgress));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

@@ -61,7 +61,7 @@ public class IInertialNavigationImuDataListenerProxy : global::System.IDisposabl
   /// override.
   /// </summary>
   public virtual void onImuDataUpdate(InertialNavigationImuDataUpdateProxy imuDataUpdate) {
-    GnssNative.CSharp_IInertialNavigationImuDataListenerProxy_onImuDataUpdate(swigCPtr, InertialNavigationImuDataUpdateProxy.getCPtr(imuDataUpdate));
+    GnssNative.CSharp_IInertialNavigationImuDataListenerProxy_onImuDataUpdate(swigCPtr, InertialNavigationImuDataUpdateProxy.GetHandle(imuDataUpdate));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

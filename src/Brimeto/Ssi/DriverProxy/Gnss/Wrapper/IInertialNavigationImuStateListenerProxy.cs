@@ -60,7 +60,7 @@ public class IInertialNavigationImuStateListenerProxy : global::System.IDisposab
   /// the callback.
   /// </summary>
   public virtual void onImuStateUpdate(InertialNavigationImuStateUpdateProxy imuStateUpdate) {
-    GnssNative.CSharp_IInertialNavigationImuStateListenerProxy_onImuStateUpdate(swigCPtr, InertialNavigationImuStateUpdateProxy.getCPtr(imuStateUpdate));
+    GnssNative.CSharp_IInertialNavigationImuStateListenerProxy_onImuStateUpdate(swigCPtr, InertialNavigationImuStateUpdateProxy.GetHandle(imuStateUpdate));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

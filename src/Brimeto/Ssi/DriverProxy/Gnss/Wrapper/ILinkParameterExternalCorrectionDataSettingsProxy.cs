@@ -55,5 +55,14 @@ public class ILinkParameterExternalCorrectionDataSettingsProxy : ILinkParameterP
     CorrectionSources.GnssNative.CSharp_ILinkParameterExternalCorrectionDataSettingsProxy_resetCorrectionData(swigCPtr);
     if (CorrectionSources.GnssNative.PendingException.HasPendingException) throw CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
+
+  /// <summary>
+  /// Hands the first length bytes of data to the native side, which reads them during the call.
+  /// Any native failure is rethrown here as a managed exception.
+  /// </summary>
+  public virtual void inputCorrectionData(byte[] data, uint length) {
+    CorrectionSources.GnssNative.CSharp_ILinkParameterExternalCorrectionDataSettingsProxy_inputCorrectionData(swigCPtr, data, length);
+    if (CorrectionSources.GnssNative.PendingException.HasPendingException) throw CorrectionSources.GnssNative.PendingException.TakePendingException();
+  }
 }
 }

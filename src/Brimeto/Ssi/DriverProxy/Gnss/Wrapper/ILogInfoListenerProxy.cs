@@ -55,7 +55,7 @@ public class ILogInfoListenerProxy : IDisposable {
   }
 
   public virtual void onLogInfoUpdate(LogInfoUpdateProxy logInfoUpdate) {
-    GnssNative.CSharp_ILogInfoListenerProxy_onLogInfoUpdate(swigCPtr, LogInfoUpdateProxy.getCPtr(logInfoUpdate));
+    GnssNative.CSharp_ILogInfoListenerProxy_onLogInfoUpdate(swigCPtr, LogInfoUpdateProxy.GetCPtr(logInfoUpdate));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

@@ -60,12 +60,12 @@ public class IRTCMOnlineTransformationListenerProxy : IDisposable {
   }
 
   public virtual void onDatumRtcmParametersUpdate(DatumRtcmParametersUpdateProxy parameters) {
-    global::CorrectionSources.GnssNative.CSharp_IRTCMOnlineTransformationListenerProxy_onDatumRtcmParametersUpdate(handle, DatumRtcmParametersUpdateProxy.GetHandle(parameters));
+    global::CorrectionSources.GnssNative.CSharp_IRTCMOnlineTransformationListenerProxy_onDatumRtcmParametersUpdate(handle, DatumRtcmParametersUpdateProxy.GetHandleRef(parameters));
     if (global::CorrectionSources.GnssNative.PendingException.HasPendingException) throw global::CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void onDatumRtcmGridResidualsUpdate(DatumRtcmGridResidualsUpdateProxy residuals) {
-    global::CorrectionSources.GnssNative.CSharp_IRTCMOnlineTransformationListenerProxy_onDatumRtcmGridResidualsUpdate(handle, DatumRtcmGridResidualsUpdateProxy.GetHandle(residuals));
+    global::CorrectionSources.GnssNative.CSharp_IRTCMOnlineTransformationListenerProxy_onDatumRtcmGridResidualsUpdate(handle, DatumRtcmGridResidualsUpdateProxy.GetHandleRef(residuals));
     if (global::CorrectionSources.GnssNative.PendingException.HasPendingException) throw global::CorrectionSources.GnssNative.PendingException.TakePendingException();
   }
 

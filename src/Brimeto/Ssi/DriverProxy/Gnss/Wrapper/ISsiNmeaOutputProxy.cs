@@ -65,13 +65,13 @@ public class ISsiNmeaOutputProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiIn
   }
 
   public virtual void addNmeaOutputListener(INmeaOutputListenerProxy listener) {
-    GnssNative.ISsiNmeaOutputProxy_addNmeaOutputListener(swigCPtr, INmeaOutputListenerProxy.getCPtr(listener));
+    GnssNative.ISsiNmeaOutputProxy_addNmeaOutputListener(swigCPtr, INmeaOutputListenerProxy.GetHandleRef(listener));
     // Must run right after the native call so an error is thrown before any result is used.
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void removeNmeaOutputListener(INmeaOutputListenerProxy listener) {
-    GnssNative.ISsiNmeaOutputProxy_removeNmeaOutputListener(swigCPtr, INmeaOutputListenerProxy.getCPtr(listener));
+    GnssNative.ISsiNmeaOutputProxy_removeNmeaOutputListener(swigCPtr, INmeaOutputListenerProxy.GetHandleRef(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
@@ -89,7 +89,7 @@ public class ISsiNmeaOutputProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiIn
   }
 
   public virtual void configureNmeaOutput(INmeaOutputSettingsProxy outputSettings) {
-    GnssNative.ISsiNmeaOutputProxy_configureNmeaOutput(swigCPtr, INmeaOutputSettingsProxy.getCPtr(outputSettings));
+    GnssNative.ISsiNmeaOutputProxy_configureNmeaOutput(swigCPtr, INmeaOutputSettingsProxy.GetHandleRef(outputSettings));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

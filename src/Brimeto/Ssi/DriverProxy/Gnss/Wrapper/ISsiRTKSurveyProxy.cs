@@ -78,14 +78,14 @@ public class ISsiRTKSurveyProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInt
   }
 
   public virtual void addSurveyStateListener(ISurveyStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_addSurveyStateListener(swigCPtr, ISurveyStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_addSurveyStateListener(swigCPtr, ISurveyStateListenerProxy.GetCPtr(listener));
     // The pending exception must be taken right after the call, or it stays queued and is thrown
     // from whatever native call comes next.
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void removeSurveyStateListener(ISurveyStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_removeSurveyStateListener(swigCPtr, ISurveyStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_removeSurveyStateListener(swigCPtr, ISurveyStateListenerProxy.GetCPtr(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
@@ -100,22 +100,22 @@ public class ISsiRTKSurveyProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInt
   }
 
   public virtual void addXFillStateListener(IXFillStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_addXFillStateListener(swigCPtr, IXFillStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_addXFillStateListener(swigCPtr, IXFillStateListenerProxy.GetCPtr(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void removeXFillStateListener(IXFillStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_removeXFillStateListener(swigCPtr, IXFillStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_removeXFillStateListener(swigCPtr, IXFillStateListenerProxy.GetCPtr(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void addXFillRTXStateListener(IXFillRTXStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_addXFillRTXStateListener(swigCPtr, IXFillRTXStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_addXFillRTXStateListener(swigCPtr, IXFillRTXStateListenerProxy.GetCPtr(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
   public virtual void removeXFillRTXStateListener(IXFillRTXStateListenerProxy listener) {
-    GnssNative.ISsiRTKSurveyProxy_removeXFillRTXStateListener(swigCPtr, IXFillRTXStateListenerProxy.getCPtr(listener));
+    GnssNative.ISsiRTKSurveyProxy_removeXFillRTXStateListener(swigCPtr, IXFillRTXStateListenerProxy.GetCPtr(listener));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

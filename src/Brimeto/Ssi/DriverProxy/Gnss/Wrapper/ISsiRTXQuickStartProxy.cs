@@ -82,7 +82,7 @@ public class ISsiRTXQuickStartProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISs
   /// A null coordinates argument is sent to the driver as a zero handle.
   /// </summary>
   public virtual void initRTXReferencePosition(CoordinatesProxy coordinates) {
-    GnssNative.ISsiRTXQuickStartProxy_initRTXReferencePosition(swigCPtr, CoordinatesProxy.getCPtr(coordinates));
+    GnssNative.ISsiRTXQuickStartProxy_initRTXReferencePosition(swigCPtr, CoordinatesProxy.GetNativeHandle(coordinates));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

@@ -68,13 +68,13 @@ public class ReferenceStationProxy : IDisposable {
     // hashes.
     return (int)this.handle.Handle.ToInt64() ;
   }
-  public ReferenceStationProxy(CoordinatesProxy coordinates, string name, int id, double antennaHeight, AdvancedBaseDataProxy advancedBaseData) : this(GnssNative.CSharp_new_ReferenceStationProxy__SWIG_0(CoordinatesProxy.GetHandle(coordinates), name, id, antennaHeight, AdvancedBaseDataProxy.GetCPtr(advancedBaseData)), true) {
+  public ReferenceStationProxy(CoordinatesProxy coordinates, string name, int id, double antennaHeight, AdvancedBaseDataProxy advancedBaseData) : this(GnssNative.CSharp_new_ReferenceStationProxy__SWIG_0(CoordinatesProxy.GetNativeHandle(coordinates), name, id, antennaHeight, AdvancedBaseDataProxy.GetCPtr(advancedBaseData)), true) {
     // A native failure is stored rather than thrown across the boundary; it is rethrown here once
     // the wrapper already owns the new object.
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
-  public ReferenceStationProxy(CoordinatesProxy coordinates, string name, int id, double antennaHeight) : this(GnssNative.CSharp_new_ReferenceStationProxy__SWIG_1(CoordinatesProxy.GetHandle(coordinates), name, id, antennaHeight), true) {
+  public ReferenceStationProxy(CoordinatesProxy coordinates, string name, int id, double antennaHeight) : this(GnssNative.CSharp_new_ReferenceStationProxy__SWIG_1(CoordinatesProxy.GetNativeHandle(coordinates), name, id, antennaHeight), true) {
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

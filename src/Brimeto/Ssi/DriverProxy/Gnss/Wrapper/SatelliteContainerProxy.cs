@@ -59,7 +59,7 @@ public class SatelliteContainerProxy : IDisposable {
   /// <summary>
   /// Receives the satellites as a handle; a null vector becomes a zero pointer.
   /// </summary>
-  public SatelliteContainerProxy(ISatelliteVector satellites) : this(GnssNative.CSharp_new_SatelliteContainerProxy__SWIG_1(ISatelliteVector.GetHandle(satellites)), true) {
+  public SatelliteContainerProxy(ISatelliteVector satellites) : this(GnssNative.CSharp_new_SatelliteContainerProxy__SWIG_1(ISatelliteVector.GetCPtr(satellites)), true) {
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 

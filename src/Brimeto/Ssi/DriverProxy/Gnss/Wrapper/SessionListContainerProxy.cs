@@ -52,7 +52,7 @@ public class SessionListContainerProxy : IDisposable {
   /// Only the native pointer of sessionInfoList is passed; the caller keeps and disposes its own
   /// vector.
   /// </summary>
-  public SessionListContainerProxy(LogInfoContainerVector sessionInfoList) : this(GnssNative.CSharp_new_SessionListContainerProxy(LogInfoContainerVector.getCPtr(sessionInfoList)), true) {
+  public SessionListContainerProxy(LogInfoContainerVector sessionInfoList) : this(GnssNative.CSharp_new_SessionListContainerProxy(LogInfoContainerVector.GetCPtr(sessionInfoList)), true) {
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 
@@ -81,7 +81,7 @@ public class SessionListContainerProxy : IDisposable {
   }
 
   public void addLogInfo(LogInfoContainerProxy logInfo) {
-    GnssNative.CSharp_SessionListContainerProxy_addLogInfo(swigCPtr, LogInfoContainerProxy.getCPtr(logInfo));
+    GnssNative.CSharp_SessionListContainerProxy_addLogInfo(swigCPtr, LogInfoContainerProxy.GetCPtr(logInfo));
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
   }
 }

@@ -1,0 +1,69 @@
+namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
+using System;
+using System.Runtime.InteropServices;
+using CorrectionSources;
+
+/// <summary>
+/// Wrapper for the parameter that turns GLONASS tracking on or off.
+/// </summary>
+public class ISatelliteMaskParameterTrackGLONASSProxy : ISatelliteMaskParameterProxy {
+  private HandleRef swigCPtr;
+
+  internal ISatelliteMaskParameterTrackGLONASSProxy(IntPtr cPtr, bool cMemoryOwn) : base(GnssNative.CSharp_ISatelliteMaskParameterTrackGLONASSProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISatelliteMaskParameterTrackGLONASSProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISatelliteMaskParameterTrackGLONASSProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Clears ownership before calling base.Dispose so the native object is deleted once, at this
+  /// level.
+  /// </summary>
+  public override void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if(swigCMemOwn) {
+          swigCMemOwn = false;
+          GnssNative.CSharp_delete_ISatelliteMaskParameterTrackGLONASSProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is ISatelliteMaskParameterTrackGLONASSProxy)
+      equal = (((ISatelliteMaskParameterTrackGLONASSProxy)obj).swigCPtr.Handle == this.swigCPtr.Handle);
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    return (int)this.swigCPtr.Handle.ToInt64();
+  }
+
+  public virtual bool getTrackGLONASS() {
+    bool ret = GnssNative.CSharp_ISatelliteMaskParameterTrackGLONASSProxy_getTrackGLONASS(swigCPtr);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+    return ret;
+  }
+
+  /// <summary>
+  /// Value passes through unchanged; native errors arrive as the pending exception checked below.
+  /// </summary>
+  public virtual void setTrackGLONASS(bool trackGLONASS) {
+    GnssNative.CSharp_ISatelliteMaskParameterTrackGLONASSProxy_setTrackGLONASS(swigCPtr, trackGLONASS);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+  }
+
+}
+
+}

@@ -1,0 +1,69 @@
+namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
+using System;
+using System.Runtime.InteropServices;
+using CorrectionSources;
+
+/// <summary>
+/// Wrapper for the parameter that turns IRNSS tracking on or off.
+/// </summary>
+public class ISatelliteMaskParameterTrackIRNSSProxy : ISatelliteMaskParameterProxy {
+  private HandleRef swigCPtr;
+
+  internal ISatelliteMaskParameterTrackIRNSSProxy(IntPtr cPtr, bool cMemoryOwn) : base(GnssNative.CSharp_ISatelliteMaskParameterTrackIRNSSProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISatelliteMaskParameterTrackIRNSSProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISatelliteMaskParameterTrackIRNSSProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Clears ownership before calling base.Dispose so the native object is deleted once, at this
+  /// level.
+  /// </summary>
+  public override void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if(swigCMemOwn) {
+          swigCMemOwn = false;
+          GnssNative.CSharp_delete_ISatelliteMaskParameterTrackIRNSSProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is ISatelliteMaskParameterTrackIRNSSProxy)
+      equal = (((ISatelliteMaskParameterTrackIRNSSProxy)obj).swigCPtr.Handle == this.swigCPtr.Handle);
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    return (int)this.swigCPtr.Handle.ToInt64();
+  }
+
+  public virtual bool getTrackIRNSS() {
+    bool ret = GnssNative.CSharp_ISatelliteMaskParameterTrackIRNSSProxy_getTrackIRNSS(swigCPtr);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+    return ret;
+  }
+
+  /// <summary>
+  /// Value passes through unchanged; native errors arrive as the pending exception checked below.
+  /// </summary>
+  public virtual void setTrackIRNSS(bool trackIRNSS) {
+    GnssNative.CSharp_ISatelliteMaskParameterTrackIRNSSProxy_setTrackIRNSS(swigCPtr, trackIRNSS);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+  }
+
+}
+
+}

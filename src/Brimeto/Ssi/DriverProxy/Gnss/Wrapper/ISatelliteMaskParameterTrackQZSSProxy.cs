@@ -1,0 +1,69 @@
+namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
+using System;
+using System.Runtime.InteropServices;
+using CorrectionSources;
+
+/// <summary>
+/// Wrapper for the parameter that turns QZSS tracking on or off.
+/// </summary>
+public class ISatelliteMaskParameterTrackQZSSProxy : ISatelliteMaskParameterProxy {
+  private HandleRef swigCPtr;
+
+  internal ISatelliteMaskParameterTrackQZSSProxy(IntPtr cPtr, bool cMemoryOwn) : base(GnssNative.CSharp_ISatelliteMaskParameterTrackQZSSProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(ISatelliteMaskParameterTrackQZSSProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~ISatelliteMaskParameterTrackQZSSProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Clears ownership before calling base.Dispose so the native object is deleted once, at this
+  /// level.
+  /// </summary>
+  public override void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if(swigCMemOwn) {
+          swigCMemOwn = false;
+          GnssNative.CSharp_delete_ISatelliteMaskParameterTrackQZSSProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is ISatelliteMaskParameterTrackQZSSProxy)
+      equal = (((ISatelliteMaskParameterTrackQZSSProxy)obj).swigCPtr.Handle == this.swigCPtr.Handle);
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    return (int)this.swigCPtr.Handle.ToInt64();
+  }
+
+  public virtual bool getTrackQZSS() {
+    bool ret = GnssNative.CSharp_ISatelliteMaskParameterTrackQZSSProxy_getTrackQZSS(swigCPtr);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+    return ret;
+  }
+
+  /// <summary>
+  /// Value passes through unchanged; native errors arrive as the pending exception checked below.
+  /// </summary>
+  public virtual void setTrackQZSS(bool trackQZSS) {
+    GnssNative.CSharp_ISatelliteMaskParameterTrackQZSSProxy_setTrackQZSS(swigCPtr, trackQZSS);
+    if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
+  }
+
+}
+
+}
