@@ -21,6 +21,12 @@ internal class BiasCalibrationService : BiasCalibration {
   private readonly StepMapper stepMapper;
   private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+  public BiasCalibrationService(ProxySensor deviceCollection, IBiasCalibrationProxy proxy) {
+    calibrationProxy = proxy;
+    stepMapper = new StepMapper();
+    stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(deviceCollection, proxy.addStepChangedListener, proxy.removeStepChangedListener);
+  }
+
   public sealed override IEnumerable<ICalibrationStep> Steps {
     get {
       // Steps are mapped once on first access and cached; later changes to the native step list

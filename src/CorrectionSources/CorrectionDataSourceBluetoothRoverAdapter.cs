@@ -11,6 +11,13 @@ namespace CorrectionSources
     /// </summary>
     internal class CorrectionDataSourceBluetoothRoverAdapter : CorrectionDataSourceBluetoothRoverSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
+        public CorrectionDataSourceBluetoothRoverAdapter(ICorrectionDataSourceProxy proxy, System.Action reconnect)
+            : base(reconnect)
+        {
+            ProxyObject = proxy;
+            UpdateFromProxy();
+        }
+
         /// <inheritdoc cref="ICorrectionDataSourceBluetoothRoverSettings.BaseStationIndex"/>
         public override short BaseStationIndex
         {

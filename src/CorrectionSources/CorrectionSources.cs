@@ -48,6 +48,10 @@ internal class BluetoothModemSettingsAdapter : LinkParameterBluetoothModemSettin
 
     public ILinkParameterProxy ProxyObject{ get; private set; }
 
+    public BluetoothModemSettingsAdapter(ILinkParameterProxy proxy) : base(new BluetoothDeviceLoader{ linkProxy = proxy }.LoadBluetoothDevices){
+        ProxyObject = proxy;
+    }
+
     public void UpdateFromProxy(){ }
 
     public void SetBluetoothAddress(string address, string bluetoothPin, string modemPin){
@@ -102,6 +106,13 @@ internal class BluetoothModemSettingsAdapter : LinkParameterBluetoothModemSettin
 
 internal class ExternalCorrectionDataSettingsAdapter : LinkParameterExternalCorrectionDataSettings, IProxyObjectHolder<ILinkParameterProxy>{
     public ILinkParameterProxy ProxyObject{ get; private set; }
+
+    public ExternalCorrectionDataSettingsAdapter(ILinkParameterProxy proxy) : this(new CorrectionDataForwarder{ linkProxy = proxy }){
+    }
+
+    private ExternalCorrectionDataSettingsAdapter(CorrectionDataForwarder forwarder) : base(forwarder.InputCorrectionData, forwarder.ResetCorrectionData){
+        ProxyObject = forwarder.linkProxy;
+    }
 
     public void UpdateFromProxy(){ }
 

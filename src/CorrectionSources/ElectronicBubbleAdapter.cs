@@ -104,7 +104,7 @@ internal class ElectronicBubbleAdapter : SsiElectronicBubbleBase
 		{
 			throw new NotConnectedException();
 		}
-		// StreamingState moves to Starting before the native call, and back to Inactive if that
+		// StreamingState moves to Starting before the native call, and back to Stopped if that
 		// call throws, so a failed start never leaves the state at Starting. The exception is
 		// rethrown unchanged.
 		base.StreamingState = StreamingState.Starting;
@@ -114,10 +114,10 @@ internal class ElectronicBubbleAdapter : SsiElectronicBubbleBase
 		}
 		catch (Exception)
 		{
-			base.StreamingState = StreamingState.Inactive;
+			base.StreamingState = StreamingState.Stopped;
 			throw;
 		}
-		base.StreamingState = StreamingState.Active;
+		base.StreamingState = StreamingState.Streaming;
 	}
 
 	public override void StartStreamingTiltValues(PositionRate rate)
@@ -134,10 +134,10 @@ internal class ElectronicBubbleAdapter : SsiElectronicBubbleBase
 		}
 		catch (Exception)
 		{
-			base.StreamingState = StreamingState.Inactive;
+			base.StreamingState = StreamingState.Stopped;
 			throw;
 		}
-		base.StreamingState = StreamingState.Active;
+		base.StreamingState = StreamingState.Streaming;
 	}
 
 	public override void StopStreamingTiltValues()
@@ -146,7 +146,7 @@ internal class ElectronicBubbleAdapter : SsiElectronicBubbleBase
 		{
 			throw new NotConnectedException();
 		}
-		// On failure the state goes back to Active, because the stream is assumed to still be
+		// On failure the state goes back to Streaming, because the stream is assumed to still be
 		// running when the stop call throws.
 		base.StreamingState = StreamingState.Stopping;
 		try
@@ -155,10 +155,10 @@ internal class ElectronicBubbleAdapter : SsiElectronicBubbleBase
 		}
 		catch (Exception)
 		{
-			base.StreamingState = StreamingState.Active;
+			base.StreamingState = StreamingState.Streaming;
 			throw;
 		}
-		base.StreamingState = StreamingState.Inactive;
+		base.StreamingState = StreamingState.Stopped;
 	}
 
 	public override CalibrationAgeInformation GetCalibrationAgeInformation()

@@ -50,7 +50,7 @@ namespace CorrectionSources
 
             // The check happens before the native survey is fetched, so the object can only be
             // built while connected. Later calls check again because the connection may drop.
-            if (this.gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (this.gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             // Fetched once and never replaced. The listener add and remove methods still test it
@@ -86,7 +86,7 @@ namespace CorrectionSources
         {
             get
             {
-                if ( gnssSensorProxy.ConnectionState != ConnectionState.connected )
+                if ( gnssSensorProxy.ConnectionState != ConnectionState.Connected )
                     throw new NotConnectedException();
 
                 return SurveyStateMap.Map.MapValueToKey( rtkSurvey.getSurveyState() );
@@ -100,7 +100,7 @@ namespace CorrectionSources
         {
             get
             {
-                if ( gnssSensorProxy.ConnectionState != ConnectionState.connected )
+                if ( gnssSensorProxy.ConnectionState != ConnectionState.Connected )
                     throw new NotConnectedException();
 
                 return XFillStateMap.Map.MapValueToKey( rtkSurvey.getXFillState() );
@@ -112,7 +112,7 @@ namespace CorrectionSources
         {
             get
             {
-                if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+                if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
 
                 return XFillRtxStateMap.Map.MapValueToKey(rtkSurvey.getXFillRTXState());
@@ -191,7 +191,7 @@ namespace CorrectionSources
         {
             get
             {
-                if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+                if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
 
                 // update the proxy settings from the vector since it is a copy of the settings (for example per change is not automatically updated)
@@ -222,7 +222,7 @@ namespace CorrectionSources
         /// </summary>
         public override IEnumerable<LinkParameterType> ListSupportedLinkParameterTypes()
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             LinkParameterTypeVector v = rtkSurvey.listSupportedLinkParameterTypes();
@@ -236,7 +236,7 @@ namespace CorrectionSources
 
         public override IEnumerable<CorrectionDataSourceType> ListSupportedCorrectionDataSourceTypes(LinkParameterType linkParameterType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             CorrectionDataSourceTypeVector v = rtkSurvey.listSupportedCorrectionDataSourceTypes(LinkParameterTypeMap.Map.MapKeyToValue(linkParameterType));
@@ -252,7 +252,7 @@ namespace CorrectionSources
         /// </summary>
         public override IEnumerable<RtkFeatureType> ListSupportedRtkFeatureTypes(CorrectionDataSourceType linkParameterType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             RTKFeatureTypeVector v = rtkSurvey.listSupportedRTKFeatureTypes(CorrectionDataSourceTypeMap.Map.MapKeyToValue(linkParameterType));
@@ -264,7 +264,7 @@ namespace CorrectionSources
 
         public override Brimeto.Ssi.Interfaces.Gnss.Rtk.ILinkParameter CreateLinkParameter(LinkParameterType linkParameterType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             // Rejected before any native object is created. The switch below still covers types
@@ -308,7 +308,7 @@ namespace CorrectionSources
 
         public override ICorrectionDataSource CreateCorrectionDataSource(CorrectionDataSourceType correctionDataSourceType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             ICorrectionDataSourceProxy correctionDataSourceProxy = rtkSurvey.createCorrectionDataSource( CorrectionDataSourceTypeMap.Map.MapKeyToValue(correctionDataSourceType) );
@@ -359,7 +359,7 @@ namespace CorrectionSources
 
         public override IRtkFeature CreateRtkFeature(RtkFeatureType rtkFeatureType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             IRTKFeatureProxy rtkFeatureProxy = rtkSurvey.createRTKFeature(RtkFeatureTypeMap.Map.MapKeyToValue(rtkFeatureType));
@@ -383,7 +383,7 @@ namespace CorrectionSources
             // lock.
             lock (this.surveyLock)
             {
-                if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+                if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
 
                 // A singular survey at a time only
@@ -567,7 +567,7 @@ namespace CorrectionSources
 
         public override void CancelStartSurvey()
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             rtkSurvey.cancelStartSurvey();
@@ -579,7 +579,7 @@ namespace CorrectionSources
             // and its native call.
             lock (this.surveyLock)
             {
-                if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+                if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                     throw new NotConnectedException();
 
                 rtkSurvey.endSurvey();
@@ -591,7 +591,7 @@ namespace CorrectionSources
 
         public override void DisconnectCorrectionSource(LinkParameterType linkParameterType)
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.connected)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
                 throw new NotConnectedException();
 
             LinkParameterTypeProxy linkParameterTypeProxy = LinkParameterTypeMap.Map.MapKeyToValue(linkParameterType);

@@ -22,6 +22,12 @@ internal class MechanicalMisalignmentCalibrationService : MechanicalMisalignment
   private readonly StepMapper stepMapper;
   private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+  public MechanicalMisalignmentCalibrationService(ProxySensor deviceCollection, IMechanicalMisalignmentCalibrationProxy proxy) {
+    calibrationProxy = proxy;
+    stepMapper = new StepMapper();
+    stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(deviceCollection, proxy.addStepChangedListener, proxy.removeStepChangedListener);
+  }
+
   public sealed override IEnumerable<ICalibrationStep> Steps {
     get {
       // Filled once and cached, so every caller shares the same list of step objects.

@@ -22,6 +22,12 @@ internal class MechanicalMisalignmentResetService : MechanicalMisalignmentCalibr
   private readonly StepMapper stepMapper;
   private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+  public MechanicalMisalignmentResetService(ProxySensor deviceCollection, IMechanicalMisalignmentCalibrationResetProxy proxy) {
+    resetProxy = proxy;
+    stepMapper = new StepMapper();
+    stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(deviceCollection, proxy.addStepChangedListener, proxy.removeStepChangedListener);
+  }
+
   public sealed override IEnumerable<ICalibrationStep> Steps {
     get {
       // Mapped lazily and cached on first read; a null check without locking means concurrent

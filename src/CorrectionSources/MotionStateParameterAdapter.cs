@@ -33,7 +33,7 @@ namespace CorrectionSources
         /// assigned when the base constructor runs; a null proxy fails here.
         /// </summary>
         public MotionStateParameterAdapter(IPositioningParameterProxy proxyObject) :
-			base( EnumerateSupportedMotionStates(proxyObject.getPositioningParameterMotionState()).ToArray())
+			base( EnumerateSupportedMotionStates(IPositioningParameterProxy.getPositioningParameterMotionState(proxyObject)).ToArray())
         {
             this.ProxyObject = proxyObject;
             // Runs after ProxyObject is set, since UpdateFromProxy reads through it; the base
@@ -54,7 +54,7 @@ namespace CorrectionSources
 
         IPositioningParameterMotionStateProxy ProxyObjectMotionState
         {
-            get { return ProxyObject.getPositioningParameterMotionState(); }
+            get { return IPositioningParameterProxy.getPositioningParameterMotionState(ProxyObject); }
         }
 
         public override MotionState State

@@ -25,7 +25,7 @@ namespace CorrectionSources
         /// constructor runs.
         /// </summary>
         public PositioningRateAdapter(IPositioningParameterProxy proxyObject) :
-			base(EnumerateSupportedRates(proxyObject.getPositioningParameterRate()).ToArray())
+			base(EnumerateSupportedRates(IPositioningParameterProxy.getPositioningParameterRate(proxyObject)).ToArray())
         {
             this.ProxyObject = proxyObject;
             // Must follow the ProxyObject assignment because UpdateFromProxy reads through it.
@@ -44,7 +44,7 @@ namespace CorrectionSources
 
         IPositioningParameterRateProxy ProxyObjectRate
         {
-            get { return ProxyObject.getPositioningParameterRate(); }
+            get { return IPositioningParameterProxy.getPositioningParameterRate(ProxyObject); }
         }
 
         public override PositionRate Rate

@@ -46,6 +46,20 @@ internal class PositioningSensor : SsiPositioningBase
 
     private readonly object lockObject;
 
+    public PositioningSensor(ProxyGnssSensor sensor, Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy proxy)
+    {
+        this.sensor = sensor;
+        if (this.sensor.ConnectionState != ConnectionState.Connected)
+        {
+            throw new NotConnectedException();
+        }
+        positioningProxy = TADriverProxy.ISsiPositioningProxy.getSsiPositioning(proxy);
+        observationListeners = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionListenerBridge>(this.sensor, positioningProxy.addPositionListener, positioningProxy.removePositionListener);
+        streamingStateListeners = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(this.sensor, positioningProxy.addStreamingStateChangedListener, positioningProxy.removeStreamingStateChangedListener);
+        lockObject = new object();
+        streamingStateListeners.Add(OnStreamingStateChanged);
+    }
+
     #region IPositioningComponentProvider implementation
     public override IEnumerable<PositioningParameterType> ListSupportedPositioningParameterTypes()
     {

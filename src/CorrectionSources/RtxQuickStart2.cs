@@ -37,7 +37,7 @@ namespace CorrectionSources
         public RtxQuickStart2(ProxyGnssSensor sensor, ISsiInterfaceProxy ssiInterfaceProxy)
         {
             gnssSensorProxy = sensor;
-            if (gnssSensorProxy.ConnectionState != ConnectionState.CONNECTED)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -77,7 +77,7 @@ namespace CorrectionSources
         {
             // Each command repeats the connection check because the sensor may disconnect after
             // construction.
-            if (gnssSensorProxy.ConnectionState != ConnectionState.CONNECTED)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -94,7 +94,7 @@ namespace CorrectionSources
 
         public override void CompleteInitialization()
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.CONNECTED)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -103,7 +103,7 @@ namespace CorrectionSources
 
         public override void CancelInitRtxReferencePosition()
         {
-            if (gnssSensorProxy.ConnectionState != ConnectionState.CONNECTED)
+            if (gnssSensorProxy.ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }

@@ -33,7 +33,7 @@ namespace CorrectionSources
             _sensor = sensor;
             // Properties are read once here, so construction needs a live connection. Values
             // cached below do not follow later changes on the receiver.
-            if (_sensor.ConnectionState == ConnectionState.off)
+            if (_sensor.ConnectionState == ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -70,7 +70,7 @@ namespace CorrectionSources
             {
                 // Even though the values are cached, listing them still requires the sensor to be
                 // connected.
-                if (_sensor.ConnectionState == ConnectionState.off)
+                if (_sensor.ConnectionState == ConnectionState.Disconnected)
                 {
                     throw new NotConnectedException();
                 }

@@ -47,6 +47,20 @@ internal class TiltMeasurementSensor : SsiTiltedMeasurementBase
 
     private readonly object lockObject;
 
+    public TiltMeasurementSensor(ProxyGnssSensor sensor, Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy proxy)
+    {
+        this.sensor = sensor;
+        if (this.sensor.ConnectionState != ConnectionState.Connected)
+        {
+            throw new NotConnectedException();
+        }
+        tiltedMeasurementProxy = TADriverProxy.ISsiTiltedMeasurementProxy.getSsiTiltedMeasurement(proxy);
+        observationListeners = new ListenerBridgeContainer<PositioningObservationEventArgs, PositionListenerBridge>(this.sensor, tiltedMeasurementProxy.addPositionListener, tiltedMeasurementProxy.removePositionListener);
+        streamingStateListeners = new ListenerBridgeContainer<StreamingStateChangedEventArgs, StreamingStateListener>(this.sensor, tiltedMeasurementProxy.addStreamingStateChangedListener, tiltedMeasurementProxy.removeStreamingStateChangedListener);
+        lockObject = new object();
+        streamingStateListeners.Add(OnStreamingStateChanged);
+    }
+
 
 
     #region ProxyHandle requests

@@ -13,6 +13,12 @@ namespace CorrectionSources
 	/// </summary>
 	internal class ExternalRadioSettingsAdapter : LinkParameterExternalRadioSettings, IProxyObjectHolder<ILinkParameterProxy>
 	{
+		public ExternalRadioSettingsAdapter(ILinkParameterProxy proxy)
+		{
+			ProxyObject = proxy;
+			UpdateFromProxy();
+		}
+
 		public override int BaudRate
 		{
 			get
@@ -241,6 +247,12 @@ namespace CorrectionSources
 
 	internal class InternalRadioSettingsAdapter : LinkParameterInternalRadioSettings, IProxyObjectHolder<ILinkParameterProxy>
 	{
+		public InternalRadioSettingsAdapter(ILinkParameterProxy proxy)
+		{
+			ProxyObject = proxy;
+			UpdateFromProxy();
+		}
+
 		public override int ChannelId
 		{
 			get

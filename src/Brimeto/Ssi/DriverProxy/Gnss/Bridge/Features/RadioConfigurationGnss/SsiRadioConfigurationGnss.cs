@@ -4,6 +4,7 @@ using System.Linq;
 using CorrectionSources;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces.Gnss.RadioConfigurationGnss;
 using Brimeto.Ssi.DriverCommon.Interfaces.RadioGnss;
 using Brimeto.Ssi.DriverProxy.Gnss.Wrapper;
@@ -32,7 +33,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.RadioConfigurationGnss
         public SsiRadioConfigurationGnss(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
         {
             _proxySensor = proxySensor;
-            if (_proxySensor.ConnectionState != Connection.ConnectionState.CONNECTED)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -45,7 +46,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.RadioConfigurationGnss
         /// <returns>IEnumerable of <c ref="RadioProtocolType"/> objects listing all supported radio modes.</returns>
         public override IEnumerable<RadioProtocolType> ListSupportedRadioModes()
         {
-            if (_proxySensor.ConnectionState != Connection.ConnectionState.CONNECTED)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -65,7 +66,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.RadioConfigurationGnss
         /// type is not supported.</returns>
         public override IRadioConfigurationGnss CreateRadioConfiguration(RadioProtocolType mode)
         {
-            if (_proxySensor.ConnectionState != Connection.ConnectionState.CONNECTED)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -80,7 +81,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.RadioConfigurationGnss
         /// </summary>
         public override IRadioConfigurationGnss GetRadioConfiguration()
         {
-            if (_proxySensor.ConnectionState != Connection.ConnectionState.CONNECTED)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -93,7 +94,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Bridge.Features.RadioConfigurationGnss
 
         public override void SetRadioConfiguration(IRadioConfigurationGnss radioConfiguration)
         {
-            if (_proxySensor.ConnectionState != Connection.ConnectionState.CONNECTED)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
