@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Brimeto.Ssi.DriverCommon.Interfaces.Gnss;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Gnss.Windows.Bridge;
+
+namespace GnssHost
+{
+    /// <summary>
+    /// GnssHost &lt;receiver-file&gt; &lt;command&gt; [key=value…]: creates the driver, connects its sensor to
+    /// the simulated receiver, runs the command, prints what comes back and disconnects.
+    /// </summary>
+    internal static partial class Program
+    {
+        [AttributeUsage(AttributeTargets.Method)]
+        private class CommandAttribute : Attribute
+        {
+            public CommandAttribute(string name)
+            {
+                Name = name;
+            }
+
+            public string Name { get; }
+        }
+
+        private class HostLicense : IApplicationLicense
+        {
+        }
+
+        private static int Main(string[] args)
+        {
+            Dictionary<string, MethodInfo> commands = typeof(Program).GetMethods(BindingFlags.Static | BindingFlags.NonPublic)
+                .Where(m => m.GetCustomAttribute<CommandAttribute>() != null)
+                .ToDictionary(m => m.GetCustomAttribute<CommandAttribute>().Name);
+            MethodInfo command;
+            if (args.Length < 2 || !commands.TryGetValue(args[1], out command))
+            {
+                Console.Error.WriteLine("usage: GnssHost <receiver-file> <command> [key=value...]; commands: " + string.Join(", ", commands.Keys.OrderBy(k => k)));
+                return 2;
+            }
+            Dictionary<string, string> options = args.Skip(2).Select(a => a.Split('=', 2)).ToDictionary(a => a[0], a => a.Length > 1 ? a[1] : "");
+            EventHandlerExceptionNotifier.Instance.ExceptionOccured += (sender, e) => Console.WriteLine("handler error: " + e.Exception.Message);
+
+            ISensor sensor = new GnssDriver(new HostLicense()).CreateSensor();
+            sensor.Connect(args[0]);
+            try
+            {
+                command.Invoke(null, new object[] { sensor, options });
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.WriteLine("error: " + e.GetBaseException().Message);
+                return 1;
+            }
+            finally
+            {
+                sensor.Disconnect();
+            }
+            return 0;
+        }
+
+        private static void Print(string name, object value)
+        {
+            Console.WriteLine(name + ": " + (value is System.Collections.IEnumerable list && !(value is string) ? string.Join(", ", list.Cast<object>()) : value));
+        }
+
+        /// <summary>
+        /// Waits until the condition holds, at most the given seconds; events arrive on other threads.
+        /// </summary>
+        private static bool WaitFor(Func<bool> condition, double seconds)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        [Command("interfaces")]
+        private static void Interfaces(ISensor sensor, Dictionary<string, string> options)
+        {
+            MethodInfo getInterface = typeof(ISensor).GetMethod("GetInterface");
+            foreach (Type type in typeof(ISensor).Assembly.GetTypes().Where(t => t.IsInterface && t.Name.StartsWith("ISsi")).OrderBy(t => t.Name))
+            {
+                if (getInterface.MakeGenericMethod(type).Invoke(sensor, null) != null)
+                {
+                    Console.WriteLine(type.Name);
+                }
+            }
+        }
+    }
+}
