@@ -3,6 +3,8 @@
 // hold the entry points that act.
 #include "core.hpp"
 
+DELETE_(CSharp_delete_IIntegerSensorProperty)
+GET_D(CSharp_IAntennaProxy_getTrueAntennaHeight, "TrueAntennaHeight")
 GET_I(CSharp_AdvancedBaseDataProxy_getAntennaId, int, "AntennaId")
 GET_S(CSharp_AdvancedBaseDataProxy_getCode, "Code")
 GET_D(CSharp_AntennaHeightConfigurationProxy_getAntennaHeight, "AntennaHeight")
