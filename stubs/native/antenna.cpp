@@ -30,7 +30,7 @@ Obj* height_configuration(Obj* config, double height, int method) {
 
 // An antenna's supported methods are its ints, the height from each method's point to the phase
 // centre the doubles beside them; the true antenna height is the measured height plus that offset.
-static bool set_height(Obj* antenna, double height, int method) {
+bool set_height(Obj* antenna, double height, int method) {
     for (size_t k = 0; k < antenna->ints.size(); k++) {
         if (antenna->ints[k] != method) continue;
         height_configuration(antenna->o["HeightConfiguration"], height, method);
@@ -40,30 +40,35 @@ static bool set_height(Obj* antenna, double height, int method) {
     return false;
 }
 
+// An antenna as an [antenna] section of the receiver file describes it.
+Obj* antenna_from(const Section* section) {
+    Obj* antenna = make("Antenna");
+    antenna->i["Type"] = section->get("type") == "External" ? External : Internal;
+    antenna->i["ID"] = std::atoll(section->get("id").c_str());
+    antenna->s["SerialNumber"] = section->get("serial");
+    std::istringstream offsets(section->get("offsets"));
+    for (std::string pair; offsets >> pair;) {
+        antenna->ints.push_back(method_number(pair.substr(0, pair.find(':'))));
+        antenna->doubles.push_back(std::atof(pair.substr(pair.find(':') + 1).c_str()));
+    }
+    antenna->o["HeightConfiguration"] = make("AntennaHeightConfiguration");
+    set_height(antenna, section->num("height"), method_number(section->get("method")));
+    return antenna;
+}
+
 static void load_antennas(Sensor* sensor) {
     std::vector<Obj*>& antennas = sensor->state->lists["antennas"];
     antennas.clear();
     for (const Section* section : sensor->receiver.all("antenna")) {
-        Obj* antenna = make("Antenna");
-        antenna->i["Type"] = section->get("type") == "External" ? External : Internal;
-        antenna->i["ID"] = std::atoll(section->get("id").c_str());
-        antenna->s["SerialNumber"] = section->get("serial");
-        std::istringstream offsets(section->get("offsets"));
-        for (std::string pair; offsets >> pair;) {
-            antenna->ints.push_back(method_number(pair.substr(0, pair.find(':'))));
-            antenna->doubles.push_back(std::atof(pair.substr(pair.find(':') + 1).c_str()));
-        }
-        antenna->o["HeightConfiguration"] = make("AntennaHeightConfiguration");
-        set_height(antenna, section->num("height"), method_number(section->get("method")));
-        antennas.push_back(antenna);
-        if (section->num("active")) sensor->state->o["antenna"] = antenna;
+        antennas.push_back(antenna_from(section));
+        if (section->num("active")) sensor->state->o["antenna"] = antennas.back();
     }
 }
 
 static bool registered = (connect_hooks().push_back(load_antennas), true);
 
 // The receiver's antenna of a type, null if it has none.
-Obj* antenna_of(Sensor* sensor, int type) {
+static Obj* antenna_of(Sensor* sensor, int type) {
     for (Obj* antenna : sensor->state->lists["antennas"])
         if (antenna->i["Type"] == type) return antenna;
     return nullptr;
