@@ -51,8 +51,8 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             INmeaOutputSettings configured = nmea.CreateNmeaOutputSettings(NmeaDevicePort.SerialOne);
             sensor.Disconnect();
 
-            Assert.StartsWith("$GPGGA,100000.00,4706.00000,N,00830.00000,E,1,14,0.8,450.000,M", sentences[0]);
-            Assert.StartsWith("$GPGGA,100001.00,4706.00054,N,00830.00040,E,1,14,0.8,450.020,M", sentences[1]);
+            Assert.StartsWith("$GPGGA,095942.00,4706.00000,N,00830.00000,E,1,24,0.7,450.000,M", sentences[0]);
+            Assert.StartsWith("$GPGGA,095943.00,4706.00004,N,00830.00007,E,1,24,0.7,450.006,M", sentences[1]);
             Assert.All(sentences, s => Assert.True(ChecksumHolds(s), s));
             Assert.Equal(OutputRate.OneHz, configured.GGAOutputRate);
             Assert.Equal(38400, configured.Baudrate);
@@ -71,7 +71,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             List<string> sentences = Receive(nmea, settings, 5);
             sensor.Disconnect();
 
-            Assert.Equal(new[] { "$GPGGA,100000.00", "$GPRMC,100000.00", "$GPGGA,100000.50", "$GPGGA,100001.00", "$GPRMC,100001.00" },
+            Assert.Equal(new[] { "$GPGGA,095942.00", "$GPRMC,095942.00", "$GPGGA,095942.50", "$GPGGA,095943.00", "$GPRMC,095943.00" },
                 sentences.Select(s => s.Substring(0, 16)));
         }
 

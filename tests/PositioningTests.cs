@@ -108,10 +108,10 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             Assert.Equal(StreamingState.Stopped, positioning.StreamingState);
             Assert.Equal(delivered, run.Updates.Count);
             Assert.Equal(23, run.Updates[0].Select(o => o.GetType()).Distinct().Count());
-            Assert.Equal(408.215, run.First<CoordinateObservation>(0).Coordinates.Height);
-            Assert.Equal(47.3769131, run.First<CoordinateObservation>(1).Coordinates.Latitude);
+            Assert.Equal(450.0, run.First<CoordinateObservation>(0).Coordinates.Height);
+            Assert.Equal(47.1000007, run.First<CoordinateObservation>(1).Coordinates.Latitude);
             Assert.Equal(SolutionType.RTKFloat, run.First<SolutionTypeObservation>(2).SolutionType);
-            Assert.Equal(408.215, run.First<CoordinateObservation>(3).Coordinates.Height);
+            Assert.Equal(450.0, run.First<CoordinateObservation>(3).Coordinates.Height);
             Assert.Equal(TectonicPlate.Eurasia, run.First<ReferenceSystemObservation>(0).TectonicPlate);
             Assert.Equal(GroundPositionType.GPT_ReducedAntennaHeight, run.First<GroundCoordinateObservation>(0).GroundPositionType);
             Assert.Equal(MotionState.PoleTipStatic, run.First<MotionStateObservation>(3).State);

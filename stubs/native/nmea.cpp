@@ -1,7 +1,7 @@
 // Stand-in for the receiver's NMEA output (the native side of ISsiNmeaOutputProxy): the device
 // ports the receiver file lists, output settings per port (serial ports add baud rate and parity),
 // and a thread that sends the configured NMEA 0183 sentences at their rates, made from the
-// receiver file's position epochs ([epoch]) and satellites ([satellite]).
+// receiver file's position epochs ([epoch], timed by the [positioning] clock) and satellites ([satellite]).
 #include "core.hpp"
 
 #include <algorithm>
@@ -106,15 +106,6 @@ EXPORT void CSharp_INmeaOutputListenerProxy_onNmeaOutput(void*, void*) {}
 
 // ---- sentences -----------------------------------------------------------------------------
 
-static double utc_seconds(const std::string& iso) {
-    std::tm parts = {};
-    double seconds = 0;
-    std::sscanf(iso.c_str(), "%d-%d-%dT%d:%d:%lf", &parts.tm_year, &parts.tm_mon, &parts.tm_mday, &parts.tm_hour, &parts.tm_min, &seconds);
-    parts.tm_year -= 1900;
-    parts.tm_mon -= 1;
-    return timegm(&parts) + seconds;
-}
-
 // ddmm.mmmmm,N (dddmm.mmmmm,E for longitudes)
 static std::string angle(double degrees, int degreeDigits, const char* hemispheres) {
     double value = std::fabs(degrees);
@@ -136,28 +127,31 @@ static std::string sentence(const std::string& body) {
 static std::vector<std::string> sentences_of(int m, const Receiver& receiver, long long t) {
     std::vector<const Section*> epochs = receiver.all("epoch");
     size_t k = (size_t)(t / 1000) % epochs.size();
+    size_t ka = k ? k - 1 : 0, kb = k ? k : std::min<size_t>(1, epochs.size() - 1);
     const Section& e = *epochs[k];
-    const Section& a = *epochs[k ? k - 1 : 0];
-    const Section& b = *epochs[k ? k : std::min<size_t>(1, epochs.size() - 1)];
-    double course = 0, seconds = utc_seconds(b.get("time")) - utc_seconds(a.get("time"));
-    double metres = ground_offset(a.num("lat"), a.num("lon"), b.num("lat"), b.num("lon"), &course);
+    const Section& a = *epochs[ka];
+    const Section& b = *epochs[kb];
+    const Section* clock = receiver.first("positioning");
+    double start = clock ? clock->num("gps_time") - clock->num("gps_utc_offset") : 0;
+    double course = 0, seconds = (double)(kb - ka);
+    double metres = ground_offset(a.num("Latitude"), a.num("Longitude"), b.num("Latitude"), b.num("Longitude"), &course);
     double knots = seconds > 0 ? metres / seconds * 3600 / 1852 : 0;
-    long long centis = std::llround(utc_seconds(e.get("time")) * 100) + t % 1000 / 10;
+    long long centis = std::llround((start + k) * 100) + t % 1000 / 10;
     std::time_t whole = centis / 100;
     std::tm u;
     gmtime_r(&whole, &u);
     std::string hms = fmt("%02d%02d%02d.%02d", u.tm_hour, u.tm_min, u.tm_sec, (int)(centis % 100));
-    std::string lat = angle(e.num("lat"), 2, "NS"), lon = angle(e.num("lon"), 3, "EW");
+    std::string lat = angle(e.num("Latitude"), 2, "NS"), lon = angle(e.num("Longitude"), 3, "EW");
     auto opt = [&](const char* key, const char* format) { return e.values.count(key) ? fmt(format, e.num(key)) : std::string(); };
-    std::string sats = opt("satellites", "%02.0f"), hdop = opt("hdop", "%.1f"), pdop = opt("pdop", "%.1f");
-    double height = e.num("height");
+    std::string sats = opt("NumberOfSatellites", "%02.0f"), hdop = opt("HDOP", "%.1f"), pdop = opt("PDOP", "%.1f");
+    double height = e.num("Height");
     std::vector<std::string> out;
     std::vector<const Section*> satellites = receiver.all("satellite");
     std::string used;
     int count = 0;
     switch (m) {
     case 0: out.push_back(fmt("GPGGA,%s,%s,%s,1,%s,%s,%.3f,M,,M,,", hms.c_str(), lat.c_str(), lon.c_str(), sats.c_str(), hdop.c_str(), height)); break;
-    case 1: out.push_back(fmt("GPGST,%s,,,,,%s,%s,%s", hms.c_str(), opt("sigma_north", "%.3f").c_str(), opt("sigma_east", "%.3f").c_str(), opt("sigma_height", "%.3f").c_str())); break;
+    case 1: out.push_back(fmt("GPGST,%s,,,,,%s,%s,%s", hms.c_str(), opt("SigmaNorth", "%.3f").c_str(), opt("SigmaEast", "%.3f").c_str(), opt("SigmaHeight", "%.3f").c_str())); break;
     case 2:
         for (size_t first = 0; first == 0 || first < satellites.size(); first += 4) {
             std::string body = fmt("GPGSV,%d,%d,%02d", (int)std::max<size_t>(1, (satellites.size() + 3) / 4), (int)(first / 4 + 1), (int)satellites.size());

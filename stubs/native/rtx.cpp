@@ -95,8 +95,8 @@ EXPORT void ISsiRTXQuickStartProxy_initRTXReferencePosition(void* self, void* co
     std::vector<const Section*> epochs = receiver.all("epoch");
     bool near = false;
     if (!epochs.empty()) {
-        double across = ground_offset(epochs[0]->num("lat"), epochs[0]->num("lon"), reference->d["Latitude"], reference->d["Longitude"], nullptr);
-        near = std::hypot(across, reference->d["Height"] - epochs[0]->num("height")) <= settings->num("rtx_tolerance");
+        double across = ground_offset(epochs[0]->num("Latitude"), epochs[0]->num("Longitude"), reference->d["Latitude"], reference->d["Longitude"], nullptr);
+        near = std::hypot(across, reference->d["Height"] - epochs[0]->num("Height")) <= settings->num("rtx_tolerance");
     }
     rtx->i["Outcome"] = near ? Initialized : Initializable;
     rtx->d["Due"] = now() + settings->num("rtx_seconds");
