@@ -113,17 +113,17 @@ namespace CorrectionSources
 
 		#region IRadioConfigurationScrambler Members
 		/// <summary>
-		/// No null check here: if the radio offers no scrambler, the missing proxy is dereferenced
-		/// instead of raising NotSupportedException.
+		/// A radio that offers no scrambler raises NotSupportedException, as for the other
+		/// capabilities.
 		/// </summary>
-		public bool ScramblerOn { get { return IRadioConfigurationGnssProxy.getScrambler(ProxyObject).getScramblerOn(); } set { IRadioConfigurationGnssProxy.getScrambler(ProxyObject).setScramblerOn(value); } }
+		public bool ScramblerOn { get { return (IRadioConfigurationGnssProxy.getScrambler(ProxyObject) ?? throw new NotSupportedException()).getScramblerOn(); } set { (IRadioConfigurationGnssProxy.getScrambler(ProxyObject) ?? throw new NotSupportedException()).setScramblerOn(value); } }
 		#endregion
 
 		#region IRadioConfigurationErrorCorrection Members
 		/// <summary>
-		/// Same as the scrambler: no check for a missing forward error correction proxy.
+		/// Same as the scrambler: NotSupportedException when the radio has no forward error correction.
 		/// </summary>
-		public bool ErrorCorrectionOn { get { return IRadioConfigurationGnssProxy.getForwardErrorCorrection(ProxyObject).getErrorCorrectionOn(); } set { IRadioConfigurationGnssProxy.getForwardErrorCorrection(ProxyObject).setErrorCorrectionOn(value); } }
+		public bool ErrorCorrectionOn { get { return (IRadioConfigurationGnssProxy.getForwardErrorCorrection(ProxyObject) ?? throw new NotSupportedException()).getErrorCorrectionOn(); } set { (IRadioConfigurationGnssProxy.getForwardErrorCorrection(ProxyObject) ?? throw new NotSupportedException()).setErrorCorrectionOn(value); } }
 		#endregion
 	}
 }

@@ -1,12 +1,15 @@
 // Stand-in for the receiver's native driver library (a device): the RTK survey's capabilities and
-// link parameters (jobs B1-B4). Capabilities come from the receiver file's [rtk] section, link
-// defaults from [link.<type>] and Bluetooth devices from [bluetooth-device] sections. The links reach the network
+// link parameters (jobs B1-B4) and the radio configuration (B15). Capabilities come from the
+// receiver file's [rtk] section, link defaults from [link.<type>], Bluetooth devices from
+// [bluetooth-device] and the radio's protocols from [radio] sections. The links reach the network
 // only through the host's communicator (a director made by the framework's communicator proxies).
 #include "rtk.hpp"
 
 #include <cstdint>
 #include <cstdlib>
 #include <sstream>
+
+std::vector<void (*)(Sensor*)>& connect_hooks();
 
 // Names of the native enums, in the order of the C# *Proxy enums.
 static const std::vector<std::string> linkNames = {"InternalInternet", "ControllerInternet", "InternalModem",
@@ -16,6 +19,9 @@ static const std::vector<std::string> sourceNames = {"NTRIP", "SecureNTRIP", "GS
     "RadioBase", "BluetoothRover", "BluetoothBase", "RTXViaSatellite", "NTRIPWithVRSPosition", "DirectIP",
     "DirectIPBase", "RTXViaIP", "BrimetoHub", "Augmentation_Service", "PPP_Service", "ExternalCorrectionData"};
 static const std::vector<std::string> featureNames = {"XFill", "UserIdentification", "PPP_Service"};
+static const std::vector<std::string> protocolNames = {"TrimTalk450S", "TrimMark2", "TrimMark3", "Satel",
+    "Transparent", "TransparentFST", "TrimComm900", "TrimComm300", "TT450S_HW"};
+static const std::vector<std::string> sensitivityNames = {"High", "Medium", "Low", "Off"};
 enum LinkType { InternalInternet, ControllerInternet, InternalModem, BluetoothModem, InternalRadio, ExternalRadio,
     InternalBluetooth, RTXSatellite, Satellite, ExternalCorrectionData, ControllerRadio };
 
@@ -283,3 +289,120 @@ EXPORT void CSharp_ILinkParameterExternalCorrectionDataSettingsProxy_resetCorrec
     link->s["CorrectionData"].clear();
     link->i["ReceivedBytes"] = 0;
 }
+
+// ---- radio configuration (B15) -------------------------------------------------------------
+// A configuration holds the values of its protocol's [radio] section as text: the lists of
+// supported values (powers, speeds, sensitivities) and the scrambler and fec keys tell which
+// capabilities the radio has; power, speed, sensitivity, scrambler and fec are the values it
+// starts with. The radio's current configuration (kept by the interface object) starts as the
+// first [radio] section.
+
+static Obj* radio_from(const Section& section, Obj* configuration) {
+    configuration->s = section.values;
+    configuration->i["RadioProtocol"] = number_of(protocolNames, section.get("protocol"));
+    configuration->d["OutputPower"] = section.num("power");
+    configuration->i["Speed"] = (long long)section.num("speed");
+    configuration->i["Sensitivity"] = number_of(sensitivityNames, section.get("sensitivity"));
+    configuration->i["ScramblerOn"] = (long long)section.num("scrambler");
+    configuration->i["ErrorCorrectionOn"] = (long long)section.num("fec");
+    return configuration;
+}
+
+static const Section* radio_section(void* self, int protocol) {
+    for (const Section* section : sensor_of(self)->receiver.all("radio"))
+        if (number_of(protocolNames, section->get("protocol")) == protocol) return section;
+    return nullptr;
+}
+
+static void reset_radio(Sensor* sensor) {
+    auto found = sensor->interfaces.find(eRadioConfigurationGNSS);
+    if (found == sensor->interfaces.end()) return;
+    Obj*& current = found->second->o["radio"];
+    if (!current) current = make("RadioConfiguration");
+    std::vector<const Section*> radios = sensor->receiver.all("radio");
+    radio_from(radios.empty() ? Section{} : *radios[0], current);
+}
+
+static bool radioHook = (connect_hooks().push_back(reset_radio), true);
+
+EXPORT void* ISsiRadioConfigurationGnssProxy_listSupportedRadioProtocols(void* self) {
+    std::vector<long long> protocols;
+    for (const Section* section : sensor_of(self)->receiver.all("radio"))
+        protocols.push_back(number_of(protocolNames, section->get("protocol")));
+    return vector_of("RadioProtocolTypeVector", protocols);
+}
+
+EXPORT int ISsiRadioConfigurationGnssProxy_isSupported(void* self, int protocol) { return radio_section(self, protocol) != nullptr; }
+
+EXPORT void* ISsiRadioConfigurationGnssProxy_createRadioConfiguration(void* self, int protocol) {
+    const Section* section = radio_section(self, protocol);
+    if (!section) {
+        raise_argument("The radio does not support this protocol", "mode");
+        return nullptr;
+    }
+    return radio_from(*section, fresh("RadioConfiguration"));
+}
+
+EXPORT void* ISsiRadioConfigurationGnssProxy_getRadioConfiguration(void* self) { return static_cast<Obj*>(self)->o["radio"]; }
+
+EXPORT void ISsiRadioConfigurationGnssProxy_setRadioConfiguration(void* self, void* configuration) {
+    std::lock_guard<std::recursive_mutex> guard(field_lock());
+    Obj* current = static_cast<Obj*>(self)->o["radio"];
+    Obj* given = static_cast<Obj*>(configuration);
+    if (!given) return;
+    current->s = given->s;
+    current->i = given->i;
+    current->d = given->d;
+}
+
+// A capability view is the configuration itself when its radio has that capability; a protocol
+// view when it is of that protocol.
+#define RADIO_HAS(name, key) EXPORT void* name(void* self) { Obj* o = static_cast<Obj*>(self); return o && o->s.count(key) ? o : nullptr; }
+RADIO_HAS(CSharp_IRadioConfigurationGnssProxy_getOutputPower, "powers")
+RADIO_HAS(CSharp_IRadioConfigurationGnssProxy_getAirLinkSpeed, "speeds")
+RADIO_HAS(CSharp_IRadioConfigurationGnssProxy_getSensitivity, "sensitivities")
+RADIO_HAS(CSharp_IRadioConfigurationGnssProxy_getScrambler, "scrambler")
+RADIO_HAS(CSharp_IRadioConfigurationGnssProxy_getForwardErrorCorrection, "fec")
+#define RADIO_AS(name, protocol) EXPORT void* name(void* self) { Obj* o = static_cast<Obj*>(self); return o && o->i["RadioProtocol"] == protocol ? o : nullptr; }
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTrimTalk450s, 0)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTrimMark2, 1)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTrimMark3, 2)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getSatel, 3)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTransparent, 4)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTransparentFST, 5)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTrimComm900, 6)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTrimComm300, 7)
+RADIO_AS(CSharp_IRadioConfigurationGnssProxy_getTT450s_hw, 8)
+
+// The supported values listed (space separated) under key in the configuration.
+static std::vector<std::string> supported(void* self, const char* key) {
+    std::istringstream words(static_cast<Obj*>(self)->s[key]);
+    std::vector<std::string> values;
+    std::string word;
+    while (words >> word) values.push_back(word);
+    return values;
+}
+
+static std::vector<long long> supported_numbers(void* self, const char* key, const std::vector<std::string>* names) {
+    std::vector<long long> numbers;
+    for (const std::string& word : supported(self, key))
+        numbers.push_back(names ? number_of(*names, word) : std::atoll(word.c_str()));
+    return numbers;
+}
+
+EXPORT void* CSharp_IRadioConfigurationOutputPowerProxy_listSupportedOutputPowerModes(void* self) {
+    Obj* vector = fresh("DoubleVectorGNSS");
+    for (const std::string& word : supported(self, "powers")) vector->doubles.push_back(std::atof(word.c_str()));
+    return vector;
+}
+
+EXPORT int CSharp_IRadioConfigurationOutputPowerProxy_isOutputPowerSupported(void* self, double power) {
+    for (const std::string& word : supported(self, "powers"))
+        if (std::atof(word.c_str()) == power) return 1;
+    return 0;
+}
+
+EXPORT void* CSharp_IRadioConfigurationAirLinkSpeedProxy_listSupportedSpeedRates(void* self) { return vector_of("IntVectorGNSS", supported_numbers(self, "speeds", nullptr)); }
+EXPORT int CSharp_IRadioConfigurationAirLinkSpeedProxy_isSpeedRateSupported(void* self, int speed) { return contains(supported_numbers(self, "speeds", nullptr), speed); }
+EXPORT void* CSharp_IRadioConfigurationSensitivityProxy_listSupportedSensitivityModes(void* self) { return vector_of("RadioSensitivityModeVector", supported_numbers(self, "sensitivities", &sensitivityNames)); }
+EXPORT int CSharp_IRadioConfigurationSensitivityProxy_isSensitivityModeSupported(void* self, int mode) { return contains(supported_numbers(self, "sensitivities", &sensitivityNames), mode); }
