@@ -74,7 +74,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         }
 
         [Fact]
-        public void ReconnectLinkConnectsTheHostCommunicatorToTheServer()
+        public async Task ReconnectLinkConnectsTheHostCommunicatorToTheServer()
         {
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -83,7 +83,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             Task<TcpClient> accepted = server.AcceptTcpClientAsync();
             link.ReconnectLink();
 
-            Assert.True(accepted.Wait(TimeSpan.FromSeconds(10)));
+            (await accepted.WaitAsync(TimeSpan.FromSeconds(10))).Dispose();
             server.Stop();
         }
 
@@ -101,7 +101,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         }
 
         [Fact]
-        public void UseSslMakesTheLinkConnectionTls()
+        public async Task UseSslMakesTheLinkConnectionTls()
         {
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -110,8 +110,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
 
             Task<TcpClient> accepted = server.AcceptTcpClientAsync();
             link.ReconnectLink();
-            Assert.True(accepted.Wait(TimeSpan.FromSeconds(10)));
-            using (TcpClient client = accepted.Result)
+            using (TcpClient client = await accepted.WaitAsync(TimeSpan.FromSeconds(10)))
             {
                 // A TLS connection opens with a handshake record (content type 22).
                 Assert.Equal(22, client.GetStream().ReadByte());
