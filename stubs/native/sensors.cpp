@@ -1,6 +1,7 @@
 // Stand-in for the receiver's native driver library (a device): the motion sensors (electronic
-// bubble, inertial navigation), fed by the receiver file's [bubble], [bubble_tilt], [imu] and
-// [imu_data] sections.
+// bubble, inertial navigation), the calibrations, the correction values, the subscriptions and the
+// option code, fed by the receiver file's [bubble], [bubble_tilt], [imu], [imu_data] and
+// [calibration] sections and [receiver] keys.
 #include "core.hpp"
 
 #include <algorithm>
@@ -12,7 +13,12 @@ std::vector<void (*)(Sensor*)>& connect_hooks();
 
 enum MotionSensorStateNumber { MSS_SensorError, MSS_Ok, MSS_CalibrationExpired, MSS_NeedsCalibration };
 enum StreamingStateNumber { eStopped, eStarting, eStreaming, eStopping };
+enum CalibrationStepStateNumber { Pending, Running, Completed, Failed };
+enum CalibrationTypeNumber { BIAS_CALIBRATION, MECHANICAL_MISALIGNMENT, MECHANICAL_MISALIGNMENT_RESET };
+enum CorrectionValueTypeNumber { IMU_CENTERING_ALIGNMENT_ERROR };
 static const char* rateHz[] = {"1", "2", "5", "10", "20", "50"};  // by PositionRateProxy number
+static const std::vector<std::string> calibrationTypes = {"BIAS_CALIBRATION", "MECHANICAL_MISALIGNMENT", "MECHANICAL_MISALIGNMENT_RESET"};
+static const std::vector<std::string> subscriptionTypes = {"WP_RTX", "WP_RTXFast", "WP_ViewPoint", "WP_RangePoint", "WP_FieldPoint", "WP_PPP", "WP_Instrument", "WP_xFill"};
 
 // Receiver-file keys of the streamed values and the fields they fill.
 typedef std::vector<std::pair<const char*, const char*>> Keys;
@@ -240,12 +246,100 @@ IGNORE_(CSharp_IElectronicBubbleStateListenerProxy_onElectronicBubbleStateUpdate
 IGNORE_(CSharp_IInertialNavigationImuDataListenerProxy_onImuDataUpdate)
 IGNORE_(CSharp_IInertialNavigationImuStateListenerProxy_onImuStateUpdate)
 
+// ---- calibrations (J10) --------------------------------------------------------------------
+
+// The calibrations of the receiver file, each with its steps; those of an earlier connection stay
+// alive, since a host may still hold them.
+static void reset_calibrations(Sensor* sensor) {
+    auto found = sensor->interfaces.find(eCalibration);
+    if (found == sensor->interfaces.end()) return;
+    found->second->items.clear();
+    for (const Section* values : sensor->receiver.all("calibration")) {
+        Obj* container = make("CalibrationContainer");
+        container->i["CalibrationType"] = number_of(calibrationTypes, values->get("calibration"));
+        container->s["Fails"] = values->get("fails");
+        for (const std::string& name : words(values->get("steps"))) {
+            Obj* step = make("CalibrationStep");
+            step->s["Name"] = name;
+            container->items.push_back(step);
+        }
+        found->second->items.push_back(container);
+    }
+}
+
+VSIZE(CSharp_ISsiCalibrationProxy_getCalibrationCount)
+VSIZE(CSharp_ICalibrationContainerProxy_getStepCount)
+VGET_O(CSharp_ISsiCalibrationProxy_getCalibration)
+VGET_O(CSharp_ICalibrationContainerProxy_getStep)
+GET_I(CSharp_ICalibrationContainerProxy_getType, int, "CalibrationType")
+GET_S(CSharp_ICalibrationStepProxy_getName, "Name")
+GET_I(CSharp_ICalibrationStepProxy_getState, int, "State")
+ADD_LISTENER(CSharp_ICalibrationContainerProxy_addStepChangedListener, "StepChangedListener")
+REMOVE_LISTENER(CSharp_ICalibrationContainerProxy_removeStepChangedListener, "StepChangedListener")
+
+// Runs the steps in order, each running and then completed, until the step the receiver file says
+// fails; the step listeners hear of each change. Returns when the calibration has finished.
+EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(void* self, int*, int) {
+    Obj* container = obj(self);
+    std::string failed;
+    on_own_thread([&] {
+        for (Obj* step : container->items) set_field(step, "State", Pending);
+        for (Obj* step : container->items) {
+            set_field(step, "State", Running);
+            notify_common(container, "StepChangedListener", step, Running);
+            std::this_thread::sleep_for(std::chrono::milliseconds(50));
+            bool fails = step->s["Name"] == container->s["Fails"];
+            set_field(step, "State", fails ? Failed : Completed);
+            notify_common(container, "StepChangedListener", step, fails ? Failed : Completed);
+            if (fails) {
+                failed = step->s["Name"];
+                break;
+            }
+        }
+    });
+    if (!failed.empty()) raise_common("Calibration step " + failed + " failed");
+}
+
+static void* calibration_as(void* container, int type) {
+    Obj* found = obj(container);
+    return found && found->i["CalibrationType"] == type ? found : nullptr;
+}
+
+EXPORT void* CSharp_IBiasCalibrationProxy_getBiasCalibration(void* c) { return calibration_as(c, BIAS_CALIBRATION); }
+EXPORT void* CSharp_IMechanicalMisalignmentCalibration_getMechanicalMisalignmentCalibration(void* c) { return calibration_as(c, MECHANICAL_MISALIGNMENT); }
+EXPORT void* CSharp_IMechanicalMisalignmentCalibrationReset_getMechanicalMisalignmentCalibrationReset(void* c) { return calibration_as(c, MECHANICAL_MISALIGNMENT_RESET); }
+
+// ---- correction values (J11), subscriptions (J12), option code (J14) -----------------------
+
+// The IMU's centering alignment error: its X and Y values in the [imu] section.
+static std::vector<std::string> centering_error(void* self) { return words(section(self, "imu").get("imu_centering_error")); }
+
+EXPORT int CSharp_ISsiCorrectionValuesProxy_isSupported(void* self, int type) {
+    return type == IMU_CENTERING_ALIGNMENT_ERROR && !centering_error(self).empty();
+}
+
+EXPORT void* CSharp_ISsiCorrectionValuesProxy_getError(void* self, int type) {
+    if (!CSharp_ISsiCorrectionValuesProxy_isSupported(self, type)) return nullptr;
+    Obj* error = fresh("InstrumentError");
+    for (const std::string& value : centering_error(self)) error->doubles.push_back(std::atof(value.c_str()));
+    return error;
+}
+
+VGET_D(CSharp_IInstrumentErrorProxy_getValue)
+
+static std::vector<std::string> subscriptions(void* self) { return words(section(self, "receiver").get("subscriptions")); }
+
+EXPORT int CSharp_ISsiSubscriptionsProxy_getSubscriptionCount(void* self) { return (int)subscriptions(self).size(); }
+EXPORT int CSharp_ISsiSubscriptionsProxy_getSubscription(void* self, int index) { return number_of(subscriptionTypes, subscriptions(self).at(index)); }
+EXPORT char* CSharp_ISsiOptionCodeProxy_getOptionCode(void* self) { return dupstr(section(self, "receiver").get("option_code")); }
+
 // ---- connection ----------------------------------------------------------------------------
 
 static void on_connect(Sensor* sensor) {
     reset_motion_sensor(sensor, eElectronicBubble, "bubble", "ElectronicBubbleState", "bubble_tilt", tiltKeys);
     if (Obj* imu = reset_motion_sensor(sensor, eInertialNavigation, "imu", "ImuState", "imu_data", imuKeys))
         set_field(imu, "InertialNavigationMode", (long long)section(imu, "imu").num("imu_mode"));
+    reset_calibrations(sensor);
 }
 
 static bool registered = (connect_hooks().push_back(on_connect), true);
