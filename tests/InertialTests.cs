@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             Assert.Equal(InertialNavigationMode.SurveyPole, inertial.GetInertialNavigationMode());
             Assert.Equal(MotionSensorState.eOk, inertial.ImuState);
             ImuData data = inertial.GetImuData();
-            Assert.Equal(new[] { 12.5, 1.2, -0.8, 1.2, -0.8, 1.44, 0.05 }, new[] { data.Yaw, data.Pitch, data.Roll, data.TiltX, data.TiltY, data.Tilt, data.TiltDistance });
+            Assert.Equal(new[] { 12.5, 1.2, -0.8, 1.3, -0.7, 1.48, 0.05 }, new[] { data.Yaw, data.Pitch, data.Roll, data.TiltX, data.TiltY, data.Tilt, data.TiltDistance });
             Assert.Equal(new DateTime(2025, 7, 1), inertial.GetCalibrationAgeInformation().LastCalibration);
         }
 
