@@ -129,7 +129,7 @@ namespace CorrectionSources
                     }
                     else
                     {
-                        throw new ArgumentException("Unknown parameter subclass", "measureLogSettings");
+                        throw new ArgumentException("Unknown parameter subclass", "logSettings");
                     }
                 }
                 // The native start runs inside the lock, so it cannot interleave with a store on

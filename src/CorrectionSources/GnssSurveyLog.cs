@@ -158,6 +158,7 @@ namespace CorrectionSources
         {
         case SurveyLogSessionTypeProxy.SurveyLogSessionType_StaticSingle:
         case SurveyLogSessionTypeProxy.SurveyLogSessionType_StaticSingleOnController:
+        case SurveyLogSessionTypeProxy.SurveyLogSessionType_Continue:
           this.RunningSurveyLogSession = new LiveSurveyLogSession(this.sensor, this, sessionProxy);
           break;
         case SurveyLogSessionTypeProxy.SurveyLogSessionType_ScheduledStaticSingle:

@@ -102,8 +102,8 @@ namespace CorrectionSources
         {
             protected override void Fill()
             {
-                this.Add(LogActivityState.InActive, LogActivityStateProxy.LogActivityState_Active);
-                this.Add(LogActivityState.Active, LogActivityStateProxy.LogActivityState_Inactive);
+                this.Add(LogActivityState.InActive, LogActivityStateProxy.LogActivityState_Inactive);
+                this.Add(LogActivityState.Active, LogActivityStateProxy.LogActivityState_Active);
             }
         }
         class SessionStateMap : MappingTable<SessionStateMap, SessionState, SessionStateProxy>
