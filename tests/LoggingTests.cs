@@ -125,7 +125,8 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         [Fact]
         public void ARunningSessionReportsWhatItLogs()
         {
-            ISsiDataLogSurvey log = Log(Receiver.Edited("log_epoch_bytes = 1000", "log_memory = 500000"));
+            // The receiver's three files take 4120576 bytes of its capacity: 500000 bytes stay free.
+            ISsiDataLogSurvey log = Log(Receiver.Edited("log_epoch_bytes = 1000", "capacity = 4620576"));
             LogFileParameter file = log.CreateLogParameter(LogParameterType.LogFile);
             file.FileName = "T7";
             LogAntennaHeightParameter height = log.CreateLogParameter(LogParameterType.LogAntennaHeight);
@@ -148,7 +149,8 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         [Fact]
         public void LoggingStopsWhenTheReceiversMemoryIsFull()
         {
-            ISsiDataLogSurvey log = Log(Receiver.Edited("log_epoch_bytes = 1000", "log_memory = 2500"));
+            // 2500 bytes stay free beside the receiver's three files.
+            ISsiDataLogSurvey log = Log(Receiver.Edited("log_epoch_bytes = 1000", "capacity = 4123076"));
             ISurveyLogSession session = log.StartSurvey(new LogSettings(SurveyLogSessionType.StaticSingle, new ILogParameter[] { Interval(log, 0.05) }));
 
             ILogInfo[] update = Next(Updates(session), u => One<LogState>(u).State == LogActivityState.InActive);

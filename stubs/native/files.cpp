@@ -140,6 +140,14 @@ static double storage(Sensor* sensor, const std::string& key) {
     return section ? section->num(key) : 0;
 }
 
+// The receiver's free memory: its capacity less the sizes of its files.
+long long free_memory(Sensor* sensor) {
+    std::lock_guard<std::recursive_mutex> guard(field_lock());
+    long long available = (long long)storage(sensor, "capacity");
+    for (Obj* file : sensor->state->lists["files"]) available -= file->i["Size"];
+    return available;
+}
+
 // The list container is the receiver's own (the caller does not own it); it is refilled on each read.
 EXPORT void* ISsiReceiverFilesProxy_readFileList(void* self) {
     std::lock_guard<std::recursive_mutex> guard(field_lock());
@@ -147,9 +155,7 @@ EXPORT void* ISsiReceiverFilesProxy_readFileList(void* self) {
     Obj*& list = static_cast<Obj*>(self)->o["fileList"];
     if (!list) list = make("ReceiverFileListContainer");
     list->items = sensor->state->lists["files"];
-    long long available = (long long)storage(sensor, "capacity");
-    for (Obj* file : list->items) available -= file->i["Size"];
-    list->i["AvailableMemory"] = available;
+    list->i["AvailableMemory"] = free_memory(sensor);
     return list;
 }
 

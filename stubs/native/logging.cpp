@@ -107,9 +107,9 @@ static Streamer& streamer_of(Sensor* sensor) {
 // Called when a session logged into a receiver file ends: the session (a log info container with
 // its name, start time, logging time, interval, elevation mask, antenna height and antenna) and
 // its file (name, size, created in seconds since 1970) join the receiver's logged sessions and
-// files. The receiver files' stand-in (files.cpp) owns those lists; until it is merged they are
-// kept here under the same names.
+// files.
 void add_logged_session(Sensor* sensor, Obj* session, Obj* file);
+long long free_memory(Sensor* sensor);  // files.cpp
 
 // ---- the interface: capabilities, parameters, start and end ---------------------------------
 
@@ -117,7 +117,6 @@ static void reset_logging(Sensor* sensor) {
     streamer_of(sensor).stop();
     const Section& log = logging(sensor);
     LOCKED;
-    sensor->state->i["AvailableMemory"] = std::atoll(log.get("log_memory").c_str());
     auto found = sensor->interfaces.find(eLogging);
     if (found == sensor->interfaces.end()) return;
     found->second->o["session"] = nullptr;
@@ -200,14 +199,6 @@ EXPORT void* CSharp_PostProcessingBaseInfoProxy_getSupportedSatelliteTypes(void*
     Obj* types = fresh("SatelliteTypeVector");
     types->ints = static_cast<Obj*>(self)->ints;
     return types;
-}
-
-// Also written by the antenna branch (antenna.cpp); one of the two goes at the merge.
-EXPORT void* CSharp_new_AntennaHeightConfigurationProxy__SWIG_0(double height, int method) {
-    Obj* configuration = fresh("AntennaHeightConfiguration");
-    configuration->d["AntennaHeight"] = height;
-    configuration->i["MeasurementMethod"] = method;
-    return configuration;
 }
 
 // Settings keep copies of their parameters: the host's parameter objects may be freed any time.
@@ -323,7 +314,7 @@ static void log_infos(Obj* iface, Obj* session, Obj* container) {
     add(Info::EpochInterval)->d["Interval"] = session->d["Interval"];
     add(Info::StaticEpochs)->i["Epochs"] = session->i["StaticEpochs"] + session->i["Occupation"];
     add(Info::ElevationMask)->d["ElevationMask"] = log.num("log_elevation_mask");
-    add(Info::AvailableMemory)->i["Bytes"] = sensor->state->i["AvailableMemory"];
+    add(Info::AvailableMemory)->i["Bytes"] = free_memory(sensor) - session->o["file"]->i["Size"];
     if (survey_item(section, 3) == "receiver") add(Info::LogFileInfo)->o["file"] = copy(session->o["file"]);
     Obj* point = setting(session, Param::LogPointName);
     if (point) add(Info::PointName)->s["Name"] = point->s["Name"];
@@ -389,7 +380,7 @@ static void tick(Obj* iface, Obj* session) {
         long long bytes = (long long)log.num("log_epoch_bytes");
         if (diagnostic) bytes += diagnostic->i["Diagnostics"] * (long long)log.num("log_diagnostic_bytes") +
                                  diagnostic->i["Corrections"] * (long long)log.num("log_correction_bytes");
-        long long& memory = sensor->state->i["AvailableMemory"];
+        long long memory = free_memory(sensor) - session->o["file"]->i["Size"];
         bool done = session->i["Duration"] && session->i["Epochs"] * session->d["Interval"] >= session->i["Duration"];
         session->i["Logging"] = store != "none" && std::time(nullptr) >= session->i["Start"] && !done &&
                                 (store != "receiver" || memory >= bytes);
@@ -398,7 +389,7 @@ static void tick(Obj* iface, Obj* session) {
             long long type = session->i["SurveyLogSessionType"];
             if (session->i["Measuring"]) session->i["Occupation"]++;
             else if (type != Session::FastStatic && type != Session::FastStaticOnController) session->i["StaticEpochs"]++;
-            if (store == "receiver") session->o["file"]->i["Size"] += bytes, memory -= bytes;
+            if (store == "receiver") session->o["file"]->i["Size"] += bytes;
         }
         iface->i["CurrentSurveyMotionState"] = number_of(motionStates, session->i["Measuring"] ? "FastStatic" : survey_item(section, 2));
         Obj* container = update->o["container"] = make("LogInfoContainer");
@@ -410,19 +401,12 @@ static void tick(Obj* iface, Obj* session) {
 }
 
 EXPORT void* CSharp_LogInfoUpdateProxy_getLogInfoContainer(void* self) { return static_cast<Obj*>(self)->o["container"]; }
-EXPORT void* CSharp_LogInfoContainerProxy_getLogInfoList(void* self) {
-    Obj* list = fresh("LogInfoVector");
-    list->items = static_cast<Obj*>(self)->items;
-    return list;
-}
 EXPORT void CSharp_ILogInfoListenerProxy_onLogInfoUpdate(void*, void*) {}
 
 #define INFO_AS(name, type) \
     EXPORT void* name(void* p) { return p && static_cast<Obj*>(p)->i["LoggingInfoType"] == type ? p : nullptr; }
 INFO_AS(CSharp_ILogInfoProxy_getLogState, Info::LogState)
-INFO_AS(CSharp_ILogInfoProxy_getLogTime, Info::LoggingTime)
 INFO_AS(CSharp_ILogInfoProxy_getLogTimeToGo, Info::LogTimeToGo)
-INFO_AS(CSharp_ILogInfoProxy_getLogStartTime, Info::LogStartTime)
 INFO_AS(CSharp_ILogInfoProxy_getLogFileInfo, Info::LogFileInfo)
 INFO_AS(CSharp_ILogInfoProxy_getLogSurveyMotionState, Info::SurveyMotionState)
 INFO_AS(CSharp_ILogInfoProxy_getLogSurveyMode, Info::SurveyMode)
@@ -430,19 +414,12 @@ INFO_AS(CSharp_ILogInfoProxy_getLogSessionState, Info::SessionState)
 INFO_AS(CSharp_ILogInfoProxy_getLogSurveyType, Info::SurveyType)
 INFO_AS(CSharp_ILogInfoProxy_getAvailableMemory, Info::AvailableMemory)
 INFO_AS(CSharp_ILogInfoProxy_getLogTimeFastStatic, Info::LoggingTimeFastStatic)
-INFO_AS(CSharp_ILogInfoProxy_getLogSessionName, Info::SessionName)
 INFO_AS(CSharp_ILogInfoProxy_getLogPointName, Info::PointName)
-INFO_AS(CSharp_ILogInfoProxy_getLogAntennaHeight, Info::AntennaHeight)
-INFO_AS(CSharp_ILogInfoProxy_getLogElevationMask, Info::ElevationMask)
 INFO_AS(CSharp_ILogInfoProxy_getLogStaticEpochs, Info::StaticEpochs)
-INFO_AS(CSharp_ILogInfoProxy_getLogInterval, Info::EpochInterval)
-INFO_AS(CSharp_ILogInfoProxy_getLogAntenna, Info::Antenna)
 INFO_AS(CSharp_ILogInfoProxy_getLogPostProcessingAssessment, Info::PostProcessingAssessment)
 INFO_AS(CSharp_ILogInfoProxy_getLogAchievedBaselineLength, Info::AchievedBaselineLength)
 
 EXPORT void* CSharp_ILogFileInfo_getReceiverFileInfo(void* self) { return copy(static_cast<Obj*>(self)->o["file"], true); }
-EXPORT void* CSharp_ILogAntennaHeight_getHeightConfiguration(void* self) { return static_cast<Obj*>(self)->o["HeightConfiguration"]; }
-EXPORT void* CSharp_ILogAntenna_getAntenna(void* self) { return static_cast<Obj*>(self)->o["Antenna"]; }
 
 // ---- the session objects ----------------------------------------------------------------------
 
@@ -493,7 +470,7 @@ static void finish_measurement(void* self, void* settings, bool store) {
 EXPORT void CSharp_IFastStaticSurveyLogSessionProxy_storeMeasurement(void* self, void* settings) { finish_measurement(self, settings, true); }
 EXPORT void CSharp_IFastStaticSurveyLogSessionProxy_cancelMeasurement(void* self, void* settings) { finish_measurement(self, settings, false); }
 
-// ---- until the receiver files' stand-in is merged ---------------------------------------------
+// ---- the receiver's logged sessions and files (served by files.cpp) -----------------------------
 
 void add_logged_session(Sensor* sensor, Obj* session, Obj* file) {
     LOCKED;
