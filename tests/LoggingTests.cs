@@ -8,6 +8,8 @@ using Brimeto.Ssi.DriverCommon.Interfaces.Gnss.DataLog;
 using Brimeto.Ssi.Interfaces.Common;
 using Brimeto.Ssi.Interfaces.Gnss.Antenna;
 using Brimeto.Ssi.Interfaces.Gnss.DataLog;
+using Brimeto.Ssi.Interfaces.Gnss.ReceiverFiles;
+using Brimeto.Ssi.Interfaces.Gnss.SessionInfo;
 using Brimeto.Ssi.Interfaces.Gnss.Satellites;
 using Xunit;
 
@@ -144,6 +146,21 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             Assert.Equal(0.05, One<LogInterval>(update).Interval);
             Assert.Equal(1.5, One<LogAntennaHeight>(update).Configuration.AntennaHeight);
             Assert.Equal(MeasurementMethod.AntennaReferencePoint, One<LogAntennaHeight>(update).Configuration.MeasurementMethod);
+        }
+
+        [Fact]
+        public void AnEndedSessionIsAmongTheLoggedSessionsAndItsFileAmongTheReceiverFiles()
+        {
+            ISensor sensor = Receiver.Connect();
+            ISsiDataLogSurvey log = sensor.GetInterface<ISsiDataLogSurvey>();
+            LogFileParameter file = log.CreateLogParameter(LogParameterType.LogFile);
+            file.FileName = "T9";
+            ISurveyLogSession session = log.StartSurvey(new LogSettings(SurveyLogSessionType.StaticSingle, new ILogParameter[] { file, Interval(log, 0.05) }));
+            uint size = One<LogFileInfo>(Next(Updates(session), u => One<LogStaticEpochs>(u).Epochs >= 2)).FileInfo.Size;
+            log.EndSurvey();
+
+            Assert.Contains("T9", sensor.GetInterface<ISsiSessionInfo>().ReadSessionList().Sessions.SelectMany(s => s.LogInfos).OfType<ILogSessionName>().Select(n => n.SessionName));
+            Assert.True(sensor.GetInterface<ISsiReceiverFiles>().ReadFileList().Files.Single(f => f.FileName == "T9").Size >= size);
         }
 
         [Fact]
