@@ -33,8 +33,8 @@ namespace CorrectionSources
         }
 
         /// <summary>
-        /// Held only in this object. Nothing shown passes it to the native proxy, and it is never
-        /// loaded from the proxy.
+        /// Kept in this object and passed to the native proxy's TCP settings, from which
+        /// UpdateFromProxy loads it.
         /// </summary>
         public string ServerAddress
         {
@@ -45,12 +45,12 @@ namespace CorrectionSources
             set
             {
                 this.serverAddress = value;
+                ICorrectionDataSourceProxy.getCorrectionDataSourceTCPSettings(this.proxyObject).setServerAddress(value ?? string.Empty);
             }
         }
 
         /// <summary>
-        /// Like ServerAddress, kept only locally and not read from or written to the native proxy
-        /// here.
+        /// Like ServerAddress, kept locally, passed to the native proxy and loaded from it.
         /// </summary>
         public int ServerPort
         {
@@ -61,6 +61,7 @@ namespace CorrectionSources
             set
             {
                 this.serverPort = value;
+                ICorrectionDataSourceProxy.getCorrectionDataSourceTCPSettings(this.proxyObject).setServerPort(value);
             }
         }
 
@@ -124,6 +125,8 @@ namespace CorrectionSources
 
         public virtual void UpdateFromProxy()
         {
+            this.serverAddress = ICorrectionDataSourceProxy.getCorrectionDataSourceTCPSettings(this.proxyObject).getServerAddress();
+            this.serverPort = ICorrectionDataSourceProxy.getCorrectionDataSourceTCPSettings(this.proxyObject).getServerPort();
         }
 
         private readonly ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener> connectionListeners;

@@ -76,13 +76,16 @@ namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
     }
 
     /// <summary>
-    /// The correction-service settings the user stored for the application. The stand-in keeps no
-    /// stored settings, so Load returns the defaults for any licence, null included: no correction
-    /// type, no server, no reference frames. The licence is not checked here.
+    /// The correction-service settings the user stored for the application. The stand-in keeps one
+    /// stored set for every licence, null included, and does not check the licence. Until the
+    /// application saves settings, Load gives the defaults: no correction type, no server, no
+    /// reference frames.
     /// </summary>
     public class CorrectionUserSettings
     {
-        private CorrectionUserSettings()
+        private static CorrectionUserSettings stored = new CorrectionUserSettings();
+
+        public CorrectionUserSettings()
         {
             CorrectionType = CorrectionUserType.CorrectionUserType_Unknown;
             TargetReferenceFrameEpoch = Brimeto.Ssi.Interfaces.Gnss.Rtk.ReferenceFrameEpoch.NotUsed;
@@ -90,21 +93,29 @@ namespace Brimeto.Ssi.Interfaces.Gnss.Rtk
 
         public static CorrectionUserSettings Load(IApplicationLicenseV2 license)
         {
-            return new CorrectionUserSettings();
+            return (CorrectionUserSettings)stored.MemberwiseClone();
         }
-        public CorrectionUserType CorrectionType { get; }
-        public CorrectionDataFormat DataFormat { get; }
-        public bool IsSbasEnabled { get; }
-        public string MountPoint { get; }
-        public string Password { get; }
-        public string ServerAddress { get; }
-        public int ServerPort { get; }
-        public string User { get; }
-        public string GeoidGridfilePath { get; }
-        public string ReferenceFrameID { get; }
-        public double? ReferenceFrameEpoch { get; }
-        public string TargetReferenceFrameID { get; }
-        public ReferenceFrameEpoch TargetReferenceFrameEpoch { get; }
+
+        /// <summary>
+        /// Stores a copy of these settings; later loads give them.
+        /// </summary>
+        public void Save(IApplicationLicenseV2 license)
+        {
+            stored = (CorrectionUserSettings)MemberwiseClone();
+        }
+        public CorrectionUserType CorrectionType { get; set; }
+        public CorrectionDataFormat DataFormat { get; set; }
+        public bool IsSbasEnabled { get; set; }
+        public string MountPoint { get; set; }
+        public string Password { get; set; }
+        public string ServerAddress { get; set; }
+        public int ServerPort { get; set; }
+        public string User { get; set; }
+        public string GeoidGridfilePath { get; set; }
+        public string ReferenceFrameID { get; set; }
+        public double? ReferenceFrameEpoch { get; set; }
+        public string TargetReferenceFrameID { get; set; }
+        public ReferenceFrameEpoch TargetReferenceFrameEpoch { get; set; }
     }
 
     public enum CorrectionUserType
