@@ -5,17 +5,10 @@
 // disconnect of the source, and its listeners (survey state, XFill, XFill RTX, reference station,
 // correction data received, RTCM datum messages), called from the survey's own thread.
 #include "core.hpp"
+#include "rtk.hpp"
 
 #include <cstdlib>
 #include <sstream>
-
-// The controller internet link's host communicator: rtk.hpp of feature/rtklinks (include it once
-// that branch is merged). Weak until then; without them a start over that link fails to connect.
-// link_receive gives 0 once the server closed and then reports the link lost itself.
-bool link_connect(Obj* link, const std::string& host, int port) __attribute__((weak));
-int link_send(Obj* link, const char* data, int length) __attribute__((weak));
-int link_receive(Obj* link, char* buffer, int size) __attribute__((weak));
-void link_disconnect(Obj* link) __attribute__((weak));
 
 // Numbers of the wrapper's enums (declaration order of the C# *Proxy enums).
 enum SourceType { NTRIP, SecureNTRIP, GSMInternal, GSM, RadioRover, RadioBase, BluetoothRover, BluetoothBase,
@@ -149,14 +142,6 @@ VIEW(CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceBluetoothBaseSetti
 VIEW(CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourcePPPServiceSettings, PPPService)
 VIEW(CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceAugmentationServiceSettings, AugmentationService)
 VIEW(CSharp_ICorrectionDataSourceProxy_getCorrectionDataSourceExternalCorrectionDataSettings, ExternalCorrectionData)
-
-EXPORT void* CSharp_new_CoordinatesProxy__SWIG_0(double latitude, double longitude, double height) {
-    Obj* coordinates = fresh("Coordinates");
-    coordinates->d["Latitude"] = latitude;
-    coordinates->d["Longitude"] = longitude;
-    coordinates->d["Height"] = height;
-    return coordinates;
-}
 
 // A base or VRS source keeps its coordinates in its own fields and hands itself out as them.
 static void set_coordinates(void* self, void* coordinates) {
@@ -323,7 +308,7 @@ static std::string receive(Obj* link) {
 // caster for its mount point, and the caster's answer decides.
 static void open_host(Survey& sv, const std::string& host, int port, const std::string& mount, const std::string& user,
                       const std::string& password) {
-    if (!link_connect || !link_connect(sv.link, host, port)) throw Stop{"", PhoneSettings};
+    if (!link_connect(sv.link, host, port)) throw Stop{"", PhoneSettings};
     sv.host = true;
     if (mount.empty()) return;
     std::string request = "GET /" + mount + " HTTP/1.0\r\nUser-Agent: NTRIP BrimetoGNSS/1.0\r\n";
