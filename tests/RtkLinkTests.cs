@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -126,8 +127,18 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             ISsiRtkSurvey rtk = Receiver.Connect().GetInterface<ISsiRtkSurvey>();
             LinkParameterExternalCorrectionDataSettings link = (LinkParameterExternalCorrectionDataSettings)rtk.CreateLinkParameter(LinkParameterType.ExternalCorrectionData);
 
-            link.InputCorrectionData(new byte[] { 0xD3, 0x00, 0x13 }, 3);
-            link.ResetCorrectionData();
+            ICorrectionDataSource source = rtk.CreateCorrectionDataSource(CorrectionDataSourceType.ExternalCorrectionData);
+            BlockingCollection<uint> received = new BlockingCollection<uint>();
+            rtk.DataReceived += (sender, e) => received.Add(e.Bytes);
+            rtk.StartSurvey(new SurveySettings(link, source, null));
+
+            link.InputCorrectionData(new byte[] { 0xD3, 0x00, 0x13, 0x3E }, 3);
+            uint bytes;
+            bool arrived = received.TryTake(out bytes, 5000);
+            rtk.EndSurvey();
+
+            Assert.True(arrived);
+            Assert.Equal(3u, bytes);
         }
 
         /// <summary>

@@ -273,7 +273,8 @@ EXPORT void delete_ILinkParameterProxy(void* self) {
 }
 
 // ---- external correction data (B4): the link keeps what it received ------------------------
-// i["ReceivedBytes"] counts the bytes input since the last reset; s["CorrectionData"] holds them.
+// i["ReceivedBytes"] counts the bytes input since the last reset or the survey took them;
+// s["CorrectionData"] holds them.
 
 EXPORT void CSharp_ILinkParameterExternalCorrectionDataSettingsProxy_inputCorrectionData(void* self, const char* data, unsigned length) {
     std::lock_guard<std::recursive_mutex> guard(field_lock());

@@ -437,8 +437,16 @@ static void tick(Obj* rtk, Survey& sv) {
         if (sv.station) notify(rtk, "ReferenceStationListener", sv.station);
         if (!sv.base && (sv.format == RTCM30 || sv.format == RTCM32)) datum_messages(rtk, sv);
     }
-    if (sv.down || sv.ending || sv.base || sv.type == ExternalCorrectionData) return;
+    if (sv.down || sv.ending || sv.base) return;
     unsigned bytes = (unsigned)setting(sv.sensor, "data_bytes");
+    if (sv.type == ExternalCorrectionData) {
+        // The receiver takes the bytes the host input through the link since the last tick.
+        std::lock_guard<std::recursive_mutex> guard(field_lock());
+        bytes = (unsigned)sv.link->i["ReceivedBytes"];
+        sv.link->i["ReceivedBytes"] = 0;
+        sv.link->s["CorrectionData"].clear();
+        if (!bytes) return;
+    }
     if (sv.host) {
         std::string data = sv.pending.empty() ? receive(sv.link) : sv.pending;
         sv.pending.clear();
