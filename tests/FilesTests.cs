@@ -106,7 +106,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         [Fact]
         public void ACancelledDeleteAllKeepsTheRemainingFiles()
         {
-            ISsiReceiverFiles files = Receiver.Connect(Receiver.Edited("delete_time = 0.3")).GetInterface<ISsiReceiverFiles>();
+            ISsiReceiverFiles files = Receiver.Connect(Receiver.Edited("delete_time = 1")).GetInterface<ISsiReceiverFiles>();
             files.DeleteFilesProgress += (sender, e) => files.CancelDeleteAllFiles();
             files.DeleteAllFiles();
 

@@ -342,8 +342,13 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         public void CancellingAStartStopsIt()
         {
             ISsiRtkSurvey rtk = Rtk();
-            CorrectionDataSourceNTRIPSettings ntrip = (CorrectionDataSourceNTRIPSettings)Ntrip(rtk, "CMRX_STG");
-            ntrip.ConnectionStatusChanged += (sender, e) => rtk.CancelStartSurvey();
+            CorrectionDataSourceNTRIPSettings ntrip = (CorrectionDataSourceNTRIPSettings)Ntrip(rtk, "");
+            // The receiver waits for the mount point, so the cancel comes while the start runs.
+            ntrip.MountPointRequested += (sender, e) =>
+            {
+                rtk.CancelStartSurvey();
+                e.MountPoint = "CMRX_STG";
+            };
 
             ApplicationException cancelled = Assert.Throws<ApplicationException>(() => rtk.StartSurvey(Settings(rtk, LinkParameterType.InternalInternet, ntrip)));
             Assert.Contains("cancelled", cancelled.Message);
