@@ -54,11 +54,6 @@ namespace GnssHost
             Print("streaming state now", tilt.StreamingState);
         }
 
-        private static object Show(object value)
-        {
-            return value is Coordinates c ? $"({c.Latitude}, {c.Longitude}, {c.Height})" : value is DateTime t ? t.ToString("yyyy-MM-dd HH:mm:ss.fff") : value;
-        }
-
         /// <summary>
         /// Starts, prints the streaming states and the first count observation updates, stops.
         /// </summary>

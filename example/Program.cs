@@ -1,11 +1,14 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Brimeto.Ssi.DriverCommon.Interfaces.Gnss;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Gnss.Windows.Bridge;
+using Brimeto.Ssi.Interfaces.Gnss;
 
 namespace GnssHost
 {
@@ -64,7 +67,26 @@ namespace GnssHost
 
         private static void Print(string name, object value)
         {
-            Console.WriteLine(name + ": " + (value is System.Collections.IEnumerable list && !(value is string) ? string.Join(", ", list.Cast<object>()) : value));
+            Console.WriteLine(name + ": " + Show(value));
+        }
+
+        /// <summary>
+        /// A value as the commands print it: coordinates as (latitude, longitude, height), times
+        /// with milliseconds, lists joined.
+        /// </summary>
+        private static string Show(object value)
+        {
+            switch (value)
+            {
+                case Coordinates c:
+                    return "(" + Show(c.Latitude) + ", " + Show(c.Longitude) + ", " + Show(c.Height) + ")";
+                case DateTime t:
+                    return t.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                case IEnumerable list when !(value is string):
+                    return string.Join(", ", list.Cast<object>().Select(Show));
+                default:
+                    return Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -209,16 +208,6 @@ namespace GnssHost
             {
                 Print(name + " " + property.Name, Show(property.GetValue(target)));
             }
-        }
-
-        private static string Show(object value)
-        {
-            Coordinates coordinates = value as Coordinates;
-            if (coordinates != null)
-            {
-                return coordinates.Latitude + ", " + coordinates.Longitude + ", " + coordinates.Height;
-            }
-            return value is IEnumerable list && !(value is string) ? string.Join(", ", list.Cast<object>()) : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
     }
 }
