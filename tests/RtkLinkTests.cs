@@ -141,6 +141,14 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             Assert.Equal(3u, bytes);
         }
 
+        [Fact]
+        public void AnExternalCorrectionSourceShowsTheReceiversFormat()
+        {
+            ISsiRtkSurvey rtk = Receiver.Connect(Receiver.Edited("formats = CMRX RTCM30 RTCM23")).GetInterface<ISsiRtkSurvey>();
+
+            Assert.Equal(CorrectionDataFormat.CMRX, ((CorrectionDataSourceExternalCorrectionDataSettings)rtk.CreateCorrectionDataSource(CorrectionDataSourceType.ExternalCorrectionData)).DataFormat);
+        }
+
         /// <summary>
         /// A controller internet link of a receiver whose link server is the given local server;
         /// lost is set when the link raises ConnectionLost.

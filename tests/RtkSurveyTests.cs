@@ -183,6 +183,16 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         }
 
         [Fact]
+        public void ARefusedStartKeepsTheSettingsItHadBefore()
+        {
+            ISsiRtkSurvey rtk = Rtk();
+
+            Assert.Throws<ApplicationException>(() => rtk.StartSurvey(Settings(rtk, LinkParameterType.InternalInternet, Ntrip(rtk, ""))));
+            Assert.Equal(SurveyState.NotRunning, rtk.SurveyState);
+            Assert.Null(rtk.SurveySettings);
+        }
+
+        [Fact]
         public void AMountPointTheCasterDoesNotOfferFailsTheSetup()
         {
             ISsiRtkSurvey rtk = Rtk();

@@ -13,9 +13,8 @@ namespace CorrectionSources
         public ExternalCorrectionSource(ICorrectionDataSourceProxy proxyObject) :
             base(CorrectionDataFormatMap.GetSupportedFormats(ICorrectionDataSourceProxy.getCorrectionDataSourceAdvanced(proxyObject)))
         {
-            // This constructor does not load the driver's current format. DataFormat keeps the
-            // base value until UpdateFromProxy is called.
             ProxyObject = proxyObject;
+            UpdateFromProxy();
         } 
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
 

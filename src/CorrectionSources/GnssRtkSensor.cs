@@ -476,15 +476,14 @@ namespace CorrectionSources
                     surveySettingsProxy.addRTKFeatures(rtkFeatureProxy.ProxyObject);
                 }
 
-                // Settings are stored only after all checks pass and just before the native start.
-                // If startSurvey throws, the SurveySettings getter still returns these new
-                // settings.
-                this.surveySettings = settings;
                 // The native settings object is kept in a field, so it stays referenced for as
                 // long as the survey may use it.
                 this.curSurveySettings = surveySettingsProxy;
 
                 rtkSurvey.startSurvey( curSurveySettings );
+                // Settings are stored only after the native start succeeds, so a refused start
+                // leaves the SurveySettings getter as it was.
+                this.surveySettings = settings;
             }
         }
 
