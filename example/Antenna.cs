@@ -17,7 +17,7 @@ namespace GnssHost
         [Command("antenna")]
         private static void Antenna(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiAntenna ssiAntenna = sensor.GetInterface<ISsiAntenna>();
+            ISsiAntenna ssiAntenna = Get<ISsiAntenna>(sensor);
             if (!options.TryGetValue("type", out string typeName))
             {
                 Print("antenna types", ssiAntenna.ListSupportedAntennaTypes());

@@ -16,7 +16,7 @@ namespace GnssHost
         [Command("bubble")]
         private static void Bubble(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiElectronicBubble bubble = sensor.GetInterface<ISsiElectronicBubble>();
+            ISsiElectronicBubble bubble = Get<ISsiElectronicBubble>(sensor);
             int count = options.TryGetValue("count", out string text) ? int.Parse(text) : 3;
             int received = 0, stateChanges = 0;
             bubble.ElectronicBubbleStateChanged += (s, e) => { Print("state changed", e.State); Interlocked.Increment(ref stateChanges); };

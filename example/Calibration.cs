@@ -19,7 +19,7 @@ namespace GnssHost
         [Command("calibration")]
         private static void Calibration(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiCalibration calibration = sensor.GetInterface<ISsiCalibration>();
+            ISsiCalibration calibration = Get<ISsiCalibration>(sensor);
             foreach (CalibrationType type in calibration.ListSupportedCalibrations())
             {
                 Print(type.Name, calibration.GetCalibration(type).Steps.Select(s => s.Name + " " + s.State));
@@ -50,7 +50,7 @@ namespace GnssHost
         [Command("correction-values")]
         private static void CorrectionValues(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiCorrectionValues values = sensor.GetInterface<ISsiCorrectionValues>();
+            ISsiCorrectionValues values = Get<ISsiCorrectionValues>(sensor);
             Print("imu centering alignment error supported", values.IsSupported<IImuCenteringAlignmentError>());
             IImuCenteringAlignmentError error = values.GetError<IImuCenteringAlignmentError>();
             Print("imu centering alignment error", error == null ? "none" : "x " + error.X + ", y " + error.Y);
@@ -59,13 +59,13 @@ namespace GnssHost
         [Command("subscriptions")]
         private static void Subscriptions(ISensor sensor, Dictionary<string, string> options)
         {
-            Print("subscriptions", sensor.GetInterface<ISsiSubscriptions>().ListSubscriptions());
+            Print("subscriptions", Get<ISsiSubscriptions>(sensor).ListSubscriptions());
         }
 
         [Command("optioncode")]
         private static void OptionCode(ISensor sensor, Dictionary<string, string> options)
         {
-            Print("option code", sensor.GetInterface<ISsiOptionCode>().GetOptionCode());
+            Print("option code", Get<ISsiOptionCode>(sensor).GetOptionCode());
         }
     }
 }

@@ -22,7 +22,7 @@ namespace GnssHost
         [Command("sessions")]
         private static void Sessions(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiSessionInfo sessionInfo = sensor.GetInterface<ISsiSessionInfo>();
+            ISsiSessionInfo sessionInfo = Get<ISsiSessionInfo>(sensor);
             if (options.TryGetValue("delete", out string name))
             {
                 sessionInfo.DeleteSession(sessionInfo.ReadSessionList().Sessions.SelectMany(s => s.LogInfos).OfType<ILogSessionName>()
@@ -66,7 +66,7 @@ namespace GnssHost
         [Command("files")]
         private static void Files(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiReceiverFiles files = sensor.GetInterface<ISsiReceiverFiles>();
+            ISsiReceiverFiles files = Get<ISsiReceiverFiles>(sensor);
             int progress = -1;
             if (options.TryGetValue("import", out string name))
             {

@@ -18,7 +18,7 @@ namespace GnssHost
         [Command("inertial")]
         private static void Inertial(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiInertialNavigation inertial = sensor.GetInterface<ISsiInertialNavigation>();
+            ISsiInertialNavigation inertial = Get<ISsiInertialNavigation>(sensor);
             int count = options.TryGetValue("count", out string text) ? int.Parse(text) : 3;
             int received = 0, stateChanges = 0;
             StreamingState streaming = inertial.StreamingState;

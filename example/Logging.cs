@@ -21,7 +21,7 @@ namespace GnssHost
         [Command("log")]
         private static void Log(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiDataLogSurvey log = sensor.GetInterface<ISsiDataLogSurvey>();
+            ISsiDataLogSurvey log = Get<ISsiDataLogSurvey>(sensor);
             foreach (SurveyLogSessionType supported in log.ListSupportedSessionTypes())
             {
                 Print("parameters of " + supported, log.ListSupportedSurveyLogParameters(supported));

@@ -18,7 +18,7 @@ namespace GnssHost
         [Command("nmea")]
         private static void Nmea(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiNmeaOutputBeta nmea = sensor.GetInterface<ISsiNmeaOutputBeta>();
+            ISsiNmeaOutputBeta nmea = Get<ISsiNmeaOutputBeta>(sensor);
             Print("ports", nmea.ListSupportedNmeaDevicePort());
             INmeaOutputSettings settings = nmea.CreateNmeaOutputSettings(Enum.Parse<NmeaDevicePort>(options["port"]));
             foreach (KeyValuePair<string, string> option in options)

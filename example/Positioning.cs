@@ -20,7 +20,7 @@ namespace GnssHost
         [Command("positioning")]
         private static void Positioning(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiPositioning positioning = sensor.GetInterface<ISsiPositioning>();
+            ISsiPositioning positioning = Get<ISsiPositioning>(sensor);
             Print("parameter types", positioning.ListSupportedPositioningParameterTypes());
             var rate = (PositioningParameterRate)positioning.CreatePositioningParameter(PositioningParameterType.PositionRate);
             var motion = (PositioningParameterMotionState)positioning.CreatePositioningParameter(PositioningParameterType.MotionState);
@@ -47,7 +47,7 @@ namespace GnssHost
         [Command("tilt")]
         private static void Tilt(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiTiltedMeasurementBeta tilt = sensor.GetInterface<ISsiTiltedMeasurementBeta>();
+            ISsiTiltedMeasurementBeta tilt = Get<ISsiTiltedMeasurementBeta>(sensor);
             Print("tilt sensor calibration", tilt.GetTiltSensorCalibrationState());
             Stream(int.Parse(options.GetValueOrDefault("count", "3")), h => tilt.NewPositioningObservations += h,
                 h => tilt.StreamingStateChanged += h, tilt.StartPositioning, tilt.StopPositioning);

@@ -48,12 +48,12 @@ namespace GnssHost
             EventHandlerExceptionNotifier.Instance.ExceptionOccured += (sender, e) => Console.WriteLine("handler error: " + e.Exception.Message);
 
             ISensor sensor = new GnssDriver(new HostLicense()).CreateSensor();
-            sensor.Connect(args[0]);
             try
             {
+                sensor.Connect(args[0]);
                 command.Invoke(null, new object[] { sensor, options });
             }
-            catch (TargetInvocationException e)
+            catch (Exception e)
             {
                 Console.WriteLine("error: " + e.GetBaseException().Message);
                 return 1;
@@ -63,6 +63,14 @@ namespace GnssHost
                 sensor.Disconnect();
             }
             return 0;
+        }
+
+        /// <summary>
+        /// The sensor's interface of the given type; a receiver that lacks it is an error.
+        /// </summary>
+        private static T Get<T>(ISensor sensor) where T : class
+        {
+            return sensor.GetInterface<T>() ?? throw new InvalidOperationException("the receiver has no " + typeof(T).Name);
         }
 
         private static void Print(string name, object value)

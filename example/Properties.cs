@@ -10,7 +10,7 @@ namespace GnssHost
         [Command("properties")]
         private static void Properties(ISensor sensor, Dictionary<string, string> options)
         {
-            foreach (ISensorProperty property in sensor.GetInterface<ISsiSensorProperties>().ListProperties())
+            foreach (ISensorProperty property in Get<ISsiSensorProperties>(sensor).ListProperties())
             {
                 switch (property)
                 {

@@ -17,7 +17,7 @@ namespace GnssHost
         [Command("radio")]
         private static void Radio(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRadioConfigurationGnss radio = sensor.GetInterface<ISsiRadioConfigurationGnss>();
+            ISsiRadioConfigurationGnss radio = Get<ISsiRadioConfigurationGnss>(sensor);
             Print("modes", radio.ListSupportedRadioModes());
             if (options.TryGetValue("mode", out string mode))
             {

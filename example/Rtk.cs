@@ -16,7 +16,7 @@ namespace GnssHost
         [Command("rtk-capabilities")]
         private static void RtkCapabilities(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRtkSurvey rtk = sensor.GetInterface<ISsiRtkSurvey>();
+            ISsiRtkSurvey rtk = Get<ISsiRtkSurvey>(sensor);
             List<LinkParameterType> links = rtk.ListSupportedLinkParameterTypes().ToList();
             Print("links", links);
             HashSet<CorrectionDataSourceType> sources = new HashSet<CorrectionDataSourceType>();
@@ -41,7 +41,7 @@ namespace GnssHost
         [Command("rtk-link")]
         private static void RtkLink(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRtkSurvey rtk = sensor.GetInterface<ISsiRtkSurvey>();
+            ISsiRtkSurvey rtk = Get<ISsiRtkSurvey>(sensor);
             ILinkParameter link = rtk.CreateLinkParameter(Enum.Parse<LinkParameterType>(options["type"], true));
             Type settings = link.GetType();
             while (settings.Assembly != typeof(ILinkParameter).Assembly)
@@ -79,9 +79,7 @@ namespace GnssHost
                 case LinkParameterExternalCorrectionDataSettings external:
                     if (options.TryGetValue("data", out string data))
                     {
-                        byte[] bytes = Encoding.ASCII.GetBytes(data);
-                        external.InputCorrectionData(bytes, (uint)bytes.Length);
-                        Print("input bytes", bytes.Length);
+                        Input(external, data);
                     }
                     if (options.ContainsKey("reset"))
                     {
@@ -90,6 +88,16 @@ namespace GnssHost
                     }
                     break;
             }
+        }
+
+        /// <summary>
+        /// Inputs the text's bytes through the external correction data link.
+        /// </summary>
+        private static void Input(LinkParameterExternalCorrectionDataSettings external, string data)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(data);
+            external.InputCorrectionData(bytes, (uint)bytes.Length);
+            Print("input bytes", bytes.Length);
         }
     }
 }

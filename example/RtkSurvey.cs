@@ -16,16 +16,17 @@ namespace GnssHost
         private static DateTime lastEvent;
 
         /// <summary>
-        /// rtk-source link=&lt;link&gt; type=&lt;source&gt; Setting=value… [start] [pick=&lt;mount point&gt;]: creates
-        /// and configures a correction source and reads it back; with start, starts a survey on it
-        /// and prints the connection, mount point and dial events until it runs.
+        /// rtk-source link=&lt;link&gt; type=&lt;source&gt; Setting=value… [start] [pick=&lt;mount point&gt;]
+        /// [stored.CorrectionUserSettings property=value…]: creates and configures a correction source
+        /// and reads it back; with start, saves the stored user settings, starts a survey on the
+        /// source and prints the connection, mount point and dial events until it runs.
         /// </summary>
         [Command("rtk-source")]
         private static void RtkSource(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRtkSurvey rtk = sensor.GetInterface<ISsiRtkSurvey>();
+            ISsiRtkSurvey rtk = Get<ISsiRtkSurvey>(sensor);
             ICorrectionDataSource source = rtk.CreateCorrectionDataSource(Enum.Parse<CorrectionDataSourceType>(options["type"]));
-            Configure(source, options, "link", "type", "start", "pick");
+            Configure(source, options.Where(o => !o.Key.StartsWith("stored.")).ToDictionary(o => o.Key, o => o.Value), "link", "type", "start", "pick");
             PrintSettings("source", source);
             if (source is ICorrectionDataSourceRtxViaIpSettings rtx)
             {
@@ -33,6 +34,7 @@ namespace GnssHost
             }
             if (options.ContainsKey("start"))
             {
+                SaveUserSettings(options.Where(o => o.Key.StartsWith("stored.")).ToDictionary(o => o.Key.Substring("stored.".Length), o => o.Value));
                 StartSurvey(rtk, source, new IRtkFeature[0], options);
                 PrintSettings("survey source", rtk.SurveySettings.CorrectionDataSource);
                 rtk.EndSurvey();
@@ -42,17 +44,18 @@ namespace GnssHost
 
         /// <summary>
         /// rtk-survey link=&lt;link&gt; source=&lt;source&gt; features=XFill,… seconds=3 [Setting=value…]
-        /// [cancel] [disconnect] [reconnect] [pick=&lt;mount point&gt;]: runs a survey, prints its settings
-        /// and every event, then ends it.
+        /// [cancel] [disconnect] [reconnect] [pick=&lt;mount point&gt;] [data=&lt;text&gt;]: runs a survey, prints its
+        /// settings and every event, then ends it; data inputs its bytes through an external
+        /// correction data link while the survey runs.
         /// </summary>
         [Command("rtk-survey")]
         private static void RtkSurvey(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRtkSurvey rtk = sensor.GetInterface<ISsiRtkSurvey>();
+            ISsiRtkSurvey rtk = Get<ISsiRtkSurvey>(sensor);
             CorrectionDataSourceType type = Enum.Parse<CorrectionDataSourceType>(options["source"]);
             Print("supported features", rtk.ListSupportedRtkFeatureTypes(type));
             ICorrectionDataSource source = rtk.CreateCorrectionDataSource(type);
-            Configure(source, options, "link", "source", "features", "seconds", "cancel", "disconnect", "reconnect", "pick");
+            Configure(source, options, "link", "source", "features", "seconds", "cancel", "disconnect", "reconnect", "pick", "data");
             string names;
             IRtkFeature[] features = (options.TryGetValue("features", out names) ? names.Split(',', StringSplitOptions.RemoveEmptyEntries) : new string[0])
                 .Select(name => rtk.CreateRtkFeature(Enum.Parse<RtkFeatureType>(name))).ToArray();
@@ -82,6 +85,10 @@ namespace GnssHost
                 rtk.DisconnectCorrectionSource(settings.LinkParameter.Type);
                 milliseconds /= 2;
             }
+            if (options.TryGetValue("data", out string data))
+            {
+                Input((LinkParameterExternalCorrectionDataSettings)settings.LinkParameter, data);
+            }
             if (options.ContainsKey("reconnect"))
             {
                 Thread.Sleep(milliseconds / 2);
@@ -103,15 +110,23 @@ namespace GnssHost
         [Command("rtk-datum")]
         private static void RtkDatum(ISensor sensor, Dictionary<string, string> options)
         {
-            CorrectionUserSettings stored = new CorrectionUserSettings();
-            Configure(stored, options, "vertical", "horizontal");
-            stored.Save(null);
-            ISsiRtkSurvey rtk = sensor.GetInterface<ISsiRtkSurvey>();
+            SaveUserSettings(options, "vertical", "horizontal");
+            ISsiRtkSurvey rtk = Get<ISsiRtkSurvey>(sensor);
             string vertical, horizontal;
             IDatumTransformationTimeDependent datum = rtk.CreateDatumTransformation(!options.TryGetValue("vertical", out vertical) || bool.Parse(vertical));
             Print("source frame", datum.SourceFrame.ReferenceFrameId + ", epoch " + datum.SourceFrame.ReferenceFrameEpoch + " " + datum.SourceFrame.Epoch);
             Print("target frame", datum.TargetFrame.ReferenceFrameId + ", epoch " + datum.TargetFrame.ReferenceFrameEpoch + " " + datum.TargetFrame.Epoch);
             Print("geoid grid file", rtk.CreateVerticalAdjustment(options.TryGetValue("horizontal", out horizontal) && bool.Parse(horizontal)).GeoidGridFileFullPath);
+        }
+
+        /// <summary>
+        /// Saves the user's correction settings that the options set.
+        /// </summary>
+        private static void SaveUserSettings(Dictionary<string, string> options, params string[] skip)
+        {
+            CorrectionUserSettings stored = new CorrectionUserSettings();
+            Configure(stored, options, skip);
+            stored.Save(null);
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace GnssHost
         [Command("rtx")]
         private static void Rtx(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiRtxQuickStartBeta rtx = sensor.GetInterface<ISsiRtxQuickStartBeta>();
+            ISsiRtxQuickStartBeta rtx = Get<ISsiRtxQuickStartBeta>(sensor);
             Print("state", rtx.CurrentState);
             List<RtxInitializationState> states = new List<RtxInitializationState>();
             EventHandler<RtxInitializationStateChangedEventArgs> changed = (sender, e) => { lock (states) states.Add(e.State); };
@@ -45,7 +45,7 @@ namespace GnssHost
         [Command("rtk-reset")]
         private static void RtkReset(ISensor sensor, Dictionary<string, string> options)
         {
-            sensor.GetInterface<ISsiRtkInitialization>().Reset();
+            Get<ISsiRtkInitialization>(sensor).Reset();
             Console.WriteLine("RTK initialization data reset");
         }
     }

@@ -23,7 +23,7 @@ namespace GnssHost
         [Command("satellites")]
         private static void Satellites(ISensor sensor, Dictionary<string, string> options)
         {
-            ISsiSatellites satellites = sensor.GetInterface<ISsiSatellites>();
+            ISsiSatellites satellites = Get<ISsiSatellites>(sensor);
             List<ISatelliteMaskParameter> changed = new List<ISatelliteMaskParameter>();
             foreach (KeyValuePair<string, string> option in options.Where(o => Enum.TryParse<SatelliteMaskParameterType>(o.Key, out _)))
             {
