@@ -76,8 +76,8 @@ public class BluetoothDeviceProxy : IDisposable {
   }
 
   public BluetoothDeviceProxy clone() {
-    // Wrapped without ownership, so disposing the result never frees its native object.
-    BluetoothDeviceProxy ret = new BluetoothDeviceProxy(GnssNative.CSharp_BluetoothDeviceProxy_clone(swigCPtr), false);
+    // Wrapped with ownership, so disposing the result frees its native object.
+    BluetoothDeviceProxy ret = new BluetoothDeviceProxy(GnssNative.CSharp_BluetoothDeviceProxy_clone(swigCPtr), true);
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
     return ret;
   }
