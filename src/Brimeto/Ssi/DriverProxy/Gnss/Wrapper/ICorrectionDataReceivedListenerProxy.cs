@@ -131,9 +131,9 @@ public class ICorrectionDataReceivedListenerProxy : IDisposable {
         break;
       }
     }
-    // Declaring type must be this class or a subclass; the base's own method also passes this
-    // check.
-    bool hasDerivedMethod = methodInfo != null && typeof(ICorrectionDataReceivedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Declaring type must be a strict subclass of this class; the base's own method does not pass
+    // this check.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICorrectionDataReceivedListenerProxy));
     return hasDerivedMethod;
   }
 
