@@ -100,7 +100,7 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
         }
       }
     }
-    return (method == null ? false : typeof(IDeleteFilesProgressListenerProxy).IsAssignableFrom(method.DeclaringType));
+    return (method == null ? false : method.DeclaringType.IsSubclassOf(typeof(IDeleteFilesProgressListenerProxy)));
   }
 
   [IDeleteFilesProgressListenerProxy.ObjCRuntime.MonoPInvokeCallbackAttribute(typeof(SwigDelegateIDeleteFilesProgressListenerProxy_0))]
