@@ -109,9 +109,9 @@ public class IDialInStatusListenerProxy : IDisposable {
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(mi => ((mi.Name == methodName) && mi.GetParameters().ToArray().Select(p => p.ParameterType).SequenceEqual(methodTypes)))
             .FirstOrDefault();
-    // The declaring type must be this class or a subclass, so a same-named method elsewhere does
+    // The declaring type must be a subclass of this class, so a same-named method elsewhere does
     // not count.
-    return (methodInfo != null) && typeof(IDialInStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IDialInStatusListenerProxy));
   }
 
   [ObjCRuntime.MonoNativeFunctionWrapperAttribute]
