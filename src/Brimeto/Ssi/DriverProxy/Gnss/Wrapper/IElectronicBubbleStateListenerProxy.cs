@@ -110,7 +110,7 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(mi => ((mi.Name == methodName) && mi.GetParameters().ToArray().Select(p => p.ParameterType).SequenceEqual(methodTypes)))
             .FirstOrDefault();
-    return (methodInfo != null) && typeof(IElectronicBubbleStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IElectronicBubbleStateListenerProxy));
   }
 
   [ObjCRuntime.MonoNativeFunctionWrapperAttribute]
