@@ -22,7 +22,10 @@ public class IFileImportProgressListenerProxy : IDisposable { [ObjCRuntime.MonoP
       // Throws KeyNotFoundException if the pointer was never registered or was already removed by
       // Dispose.
       gchandle = SwigDirectorMethods[intPtr];
-      ((IFileImportProgressListenerProxy)gchandle.Target).onFileImportProgressUpdate(new FileImportProgressProxy(fileImportProgress, false));
+      IFileImportProgressListenerProxy target = gchandle.Target as IFileImportProgressListenerProxy;
+      if (target != null) {
+        target.onFileImportProgressUpdate(new FileImportProgressProxy(fileImportProgress, false));
+      }
 	}
   }
 
@@ -130,6 +133,9 @@ public class IFileImportProgressListenerProxy : IDisposable { [ObjCRuntime.MonoP
   private void SwigDirectorDisconnect() {
 	lock (SwigDirectorMethods) {
       SwigDirectorMethods.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
 	}
   }
 
