@@ -114,9 +114,9 @@ public class IPositionListenerProxy : IDisposable {
         }
       }
     }
-    // The match must be declared in this class or a subclass; a same-named method that stands
+    // The match must be declared in a subclass; the base declaration or a same-named method that stands
     // outside this hierarchy does not count.
-    return ((methodInfo != null) && typeof(IPositionListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return ((methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IPositionListenerProxy)));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateIPositionListenerProxy_0))]
