@@ -126,7 +126,7 @@ public class IRTXInitializationStateListenerProxy : IDisposable {
 
     // Matching is by exact name and parameter types; a method with a different signature is not
     // treated as an override.
-    return methodInfo != null && typeof(IRTXInitializationStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IRTXInitializationStateListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(StateUpdateDelegate))]
