@@ -78,9 +78,9 @@ public class ISsiRadioConfigurationGnssProxy : Brimeto.Ssi.DriverProxy.Common.Wr
   }
 
   public virtual IRadioConfigurationGnssProxy getRadioConfiguration() {
-    // Not owned and not null-checked: the proxy views native-held memory and may wrap a zero
-    // pointer.
-    IRadioConfigurationGnssProxy ret = new IRadioConfigurationGnssProxy(GnssNative.ISsiRadioConfigurationGnssProxy_getRadioConfiguration(swigCPtr), false);
+    // Not owned: the proxy views native-held memory; zero maps to null.
+    IntPtr cPtr = GnssNative.ISsiRadioConfigurationGnssProxy_getRadioConfiguration(swigCPtr);
+    IRadioConfigurationGnssProxy ret = (cPtr == IntPtr.Zero) ? null : new IRadioConfigurationGnssProxy(cPtr, false);
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
     return ret;
   }
