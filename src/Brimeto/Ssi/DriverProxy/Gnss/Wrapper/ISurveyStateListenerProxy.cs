@@ -121,7 +121,7 @@ public class ISurveyStateListenerProxy : IDisposable {
 
     if (methodInfo == null)
       return false;
-    return typeof(ISurveyStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo.DeclaringType.IsSubclassOf(typeof(ISurveyStateListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateISurveyStateListenerProxy_0))]
