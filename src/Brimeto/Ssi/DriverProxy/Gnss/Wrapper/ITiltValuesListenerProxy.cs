@@ -117,7 +117,10 @@ private static void SwigDirectorTiltValuesUpdateSwigExternalCMarshall(IntPtr int
     // Runs under the same lock as registration and removal, so an entry cannot vanish
     // mid-dispatch.
     gch = swigDelegatesMethodAllocation[intPtr];
-    ((ITiltValuesListenerProxy)gch.Target).onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false) );
+    ITiltValuesListenerProxy target = gch.Target as ITiltValuesListenerProxy;
+    if (target != null) {
+      target.onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false) );
+    }
   }
 }
 #endregion
