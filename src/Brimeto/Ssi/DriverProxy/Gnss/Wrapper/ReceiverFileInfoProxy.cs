@@ -130,8 +130,8 @@ public class ReceiverFileInfoProxy : global::System.IDisposable {
   /// <para>Returns clone of the object.</para>
   /// </summary>
   public ReceiverFileInfoProxy clone() {
-    // The clone is wrapped with ownership false, so Dispose on it never deletes the native copy.
-    ReceiverFileInfoProxy ret = new ReceiverFileInfoProxy(GnssNative.CSharp_ReceiverFileInfoProxy_clone(swigCPtr), false);
+    // The clone is wrapped with ownership true, so Dispose on it deletes the native copy.
+    ReceiverFileInfoProxy ret = new ReceiverFileInfoProxy(GnssNative.CSharp_ReceiverFileInfoProxy_clone(swigCPtr), true);
     if (GnssNative.PendingException.HasPendingException) throw GnssNative.PendingException.TakePendingException();
     return ret;
   }
