@@ -55,9 +55,11 @@ internal class BluetoothModemSettingsAdapter : LinkParameterBluetoothModemSettin
     public void UpdateFromProxy(){ }
 
     public void SetBluetoothAddress(string address, string bluetoothPin, string modemPin){
-        // Only the address reaches the native side here; the two PIN arguments are accepted but
-        // not forwarded.
-        ModemSettingsProxy.setBluetoothAddress(address ?? string.Empty);
+        // The address and both PINs go through their property setters, which update the native
+        // side and the base state.
+        BluetoothAddress = address;
+        BluetoothPin = bluetoothPin;
+        ModemPin = modemPin;
     }
 
     public override string BluetoothAddress{
