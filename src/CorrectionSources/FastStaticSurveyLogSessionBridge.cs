@@ -140,27 +140,30 @@ namespace CorrectionSources
         /// <inheritdoc/>
         public override void CancelMeasurement(LogSettings measureLogSettings)
         {
-            // Cancel takes no lock, so it may run concurrently with a start or store that also
-            // replaces the shared settings proxy field.
-            _logSettingsProxy = new LogSettingsProxy(SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
-
-            foreach (var parameter in measureLogSettings.GetLogParameters())
+            // Cancel takes the same lock as start and store, since all three replace the shared
+            // settings proxy field.
+            lock (_lockObject)
             {
-                IProxyObjectHolder<ILogParameterProxy> proxyParameter = parameter as IProxyObjectHolder<ILogParameterProxy>;
-                if (proxyParameter != null)
+                _logSettingsProxy = new LogSettingsProxy(SurveyLogSessionTypeProxy.SurveyLogSessionType_FastStatic);
+
+                foreach (var parameter in measureLogSettings.GetLogParameters())
                 {
-                    _logSettingsProxy.add(proxyParameter.ProxyObject);
+                    IProxyObjectHolder<ILogParameterProxy> proxyParameter = parameter as IProxyObjectHolder<ILogParameterProxy>;
+                    if (proxyParameter != null)
+                    {
+                        _logSettingsProxy.add(proxyParameter.ProxyObject);
+                    }
+                    else
+                    {
+                        throw new ArgumentException("Unknown parameter subclass", "measureLogSettings");
+                    }
                 }
-                else
-                {
-                    throw new ArgumentException("Unknown parameter subclass", "measureLogSettings");
-                }
+                // Local state is cleared only after the native cancel returns; if it throws, the
+                // settings stay as they were.
+                this.FastStatic.cancelMeasurement(_logSettingsProxy);
+                CurrentLogSettings = null;
+                _logSettingsProxy = null;
             }
-            // Local state is cleared only after the native cancel returns; if it throws, the
-            // settings stay as they were.
-            this.FastStatic.cancelMeasurement(_logSettingsProxy);
-            CurrentLogSettings = null;
-            _logSettingsProxy = null;
         }
 
         /// <inheritdoc/>
