@@ -27,6 +27,7 @@ namespace CorrectionSources
         public LogAntennaHeightParameterBridge(ILogParameterProxy proxy)
         {
             ProxyObject = proxy;
+            UpdateFromProxy();
         }
         #endregion
 
@@ -73,8 +74,8 @@ namespace CorrectionSources
         public void UpdateFromProxy()
         {
             AntennaHeightConfigurationProxy heightConfiguration = LogAntennaHeightParameter.getHeightConfiguration();
-            // Unlike the diagnostic and time bridges, the constructor does not call this, so the
-            // local value stays at the base default until it is called or set.
+            // Like the diagnostic and time bridges, the constructor calls this, so the
+            // local value starts from the native configuration.
             base.HeightConfiguration = new AntennaHeightConfiguration(heightConfiguration.getAntennaHeight(), MappingTable<MeasurementMethodMap, MeasurementMethod, MeasurementMethodProxy>.Map.MapValueToKey(heightConfiguration.getMeasurementMethod()));
         }
 

@@ -162,7 +162,7 @@ static Obj* new_parameter(Sensor* sensor, int type) {
     std::istringstream times(log.get("log_fast_static_times"));
     times >> parameter->i["Time4SV"] >> parameter->i["Time5SV"] >> parameter->i["Time6SV"];
     Obj* antenna = sensor->state->o["antenna"];
-    parameter->o["HeightConfiguration"] = antenna ? antenna->o["HeightConfiguration"] : nullptr;
+    parameter->o["HeightConfiguration"] = antenna ? antenna->o["HeightConfiguration"] : make("AntennaHeightConfiguration");
     parameter->o["BaseInfo"] = make("PostProcessingBaseInfo");
     return parameter;
 }
