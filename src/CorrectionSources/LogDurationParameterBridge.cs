@@ -25,9 +25,9 @@ namespace CorrectionSources
         /// <param name="proxy">wrapper object, for which the LogDurationParameter is written</param>
         public LogDurationParameterBridge(ILogParameterProxy proxy)
         {
-            // The constructor does not pull the native duration, so Duration reads the base
-            // default until it is set or refreshed.
+            // The constructor pulls the native duration, so Duration reflects the native value.
             ProxyObject = proxy;
+            UpdateFromProxy();
         }
         #endregion
 
