@@ -29,6 +29,7 @@ namespace CorrectionSources
         private readonly ListenerBridgeContainer<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs, MountPointRequestListener>      _mountPointRequestedListenerBridgeContainerContainer;
 
         private int _numberOfEventListeners = 0;
+        private readonly List<MountPointRequestListener> _mountPointRequestListeners = new List<MountPointRequestListener>();
 
         public ICorrectionDataSourceProxy ProxyObject { get; private set; }
 
@@ -189,7 +190,7 @@ namespace CorrectionSources
         }
 
         /// <summary>
-        /// Only the first subscriber installs the driver callback, and later ones are only counted.
+        /// Only the first subscriber installs the driver callback, and later ones are counted and kept in order.
         /// For example, if A subscribes and then B, the callback is A's listener. If B then
         /// unsubscribes, the count drops to 1 and A's callback stays.
         /// </summary>
@@ -199,6 +200,7 @@ namespace CorrectionSources
             {
                 getCorrectionDataSourceNTRIPWithVRSPositionSettings().setMountPointRequestCallback(listener);
             }
+            _mountPointRequestListeners.Add(listener);
             ++_numberOfEventListeners;
         }
 
@@ -212,9 +214,15 @@ namespace CorrectionSources
             {
                 --_numberOfEventListeners;
             }
+            bool wasInstalled = _mountPointRequestListeners.Count > 0 && _mountPointRequestListeners[0] == listener;
+            _mountPointRequestListeners.Remove(listener);
             if (_numberOfEventListeners == 0)
             {
                 getCorrectionDataSourceNTRIPWithVRSPositionSettings().removeMountPointRequestCallback();
+            }
+            else if (wasInstalled && _mountPointRequestListeners.Count > 0)
+            {
+                getCorrectionDataSourceNTRIPWithVRSPositionSettings().setMountPointRequestCallback(_mountPointRequestListeners[0]);
             }
         }
     }
