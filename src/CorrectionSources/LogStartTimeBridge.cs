@@ -14,9 +14,10 @@ namespace CorrectionSources
         ILogParameterProxy proxyObject;
         public LogStartTimeBridge(ILogParameterProxy proxy)
         {
-            // Unlike the other parameter bridges, construction does not read from the proxy, so
-            // StartTime keeps its base default until UpdateFromProxy is called.
+            // Like the other parameter bridges, construction reads from the proxy, so StartTime
+            // starts from the native value.
             ProxyObject = proxy;
+            UpdateFromProxy();
         }
         private ILogStartTimeParameterProxy StartTimeParameterProxy
         {
