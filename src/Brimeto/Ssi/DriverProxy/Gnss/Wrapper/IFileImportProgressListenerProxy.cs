@@ -160,9 +160,9 @@ public class IFileImportProgressListenerProxy : IDisposable { [ObjCRuntime.MonoP
       }
     }
 		
-    // Requires the matching method to be declared in this class or a subclass, so an unrelated
-    // method with the same name and signature does not count.
-    if (methodInfo != null && typeof(IFileImportProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType)) {
+    // Requires the matching method to be declared in a subclass, so neither this class's own
+    // method nor an unrelated one with the same name and signature counts.
+    if (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IFileImportProgressListenerProxy))) {
       return true;
     } else {
       return false;

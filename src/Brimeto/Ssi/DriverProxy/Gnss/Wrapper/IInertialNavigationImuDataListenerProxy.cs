@@ -100,8 +100,7 @@ public class IInertialNavigationImuDataListenerProxy : global::System.IDisposabl
   }
 
   /// <summary>
-  /// Looks for a method with this name and exact parameter types declared in this class or a
-  /// subclass.
+  /// Looks for a method with this name and exact parameter types declared in a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo[] methodInfos = GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -124,7 +123,7 @@ public class IInertialNavigationImuDataListenerProxy : global::System.IDisposabl
     }
     // A match declared outside this hierarchy does not count as an override.
     bool hasDerivedMethod = methodInfo != null
-        && typeof(IInertialNavigationImuDataListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        && methodInfo.DeclaringType.IsSubclassOf(typeof(IInertialNavigationImuDataListenerProxy));
     return hasDerivedMethod;
   }
 

@@ -121,7 +121,7 @@ public class IInertialNavigationImuStateListenerProxy : global::System.IDisposab
       }
     }
     bool hasDerivedMethod = methodInfo != null
-        && typeof(IInertialNavigationImuStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        && methodInfo.DeclaringType.IsSubclassOf(typeof(IInertialNavigationImuStateListenerProxy));
     return hasDerivedMethod;
   }
 

@@ -104,9 +104,8 @@ public class ILinkErrorListenerProxy : IDisposable {
         break;
       }
     }
-    // A matching method is accepted only when its declaring type is this class or a subclass of
-    // it.
-    return methodInfo != null && typeof(ILinkErrorListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // A matching method is accepted only when its declaring type is a subclass of this class.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ILinkErrorListenerProxy));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateILinkErrorListenerProxy_0))]

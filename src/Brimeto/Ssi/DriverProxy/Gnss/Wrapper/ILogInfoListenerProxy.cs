@@ -114,7 +114,7 @@ public class ILogInfoListenerProxy : IDisposable {
     }
     // Reflection with the exact parameter types, so an overload with other parameters does not
     // count as an override.
-    return (methodInfo != null && typeof(ILogInfoListenerProxy).IsAssignableFrom(methodInfo.DeclaringType));
+    return (methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ILogInfoListenerProxy)));
   }
 
   [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateILogInfoListenerProxy_0))]

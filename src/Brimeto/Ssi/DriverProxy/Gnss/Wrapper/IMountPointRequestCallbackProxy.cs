@@ -106,9 +106,9 @@ public class IMountPointRequestCallbackProxy : global::System.IDisposable {
         break;
       }
     }
-    // A match needs the same name and exactly the same parameter types, declared on this class or
-    // a class derived from it.
-    bool hasDerivedMethod = methodInfo != null && typeof(IMountPointRequestCallbackProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // A match needs the same name and exactly the same parameter types, declared on a class
+    // derived from this one.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IMountPointRequestCallbackProxy));
     return hasDerivedMethod;
   }
 

@@ -121,7 +121,7 @@ public class IRTCMOnlineTransformationListenerProxy : IDisposable {
         }
       }
     }
-    return (methodInfo != null) ? typeof(IRTCMOnlineTransformationListenerProxy).IsAssignableFrom(methodInfo.DeclaringType) : false;
+    return (methodInfo != null) ? methodInfo.DeclaringType.IsSubclassOf(typeof(IRTCMOnlineTransformationListenerProxy)) : false;
   }
 
 #if !SWIG_DOTNET_1

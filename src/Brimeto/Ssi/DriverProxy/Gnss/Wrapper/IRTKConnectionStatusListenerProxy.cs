@@ -102,7 +102,7 @@ public class IRTKConnectionStatusListenerProxy : IDisposable {
         }
       }
     }
-    return (methodInfo != null) ? typeof(IRTKConnectionStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType) : false;
+    return (methodInfo != null) ? methodInfo.DeclaringType.IsSubclassOf(typeof(IRTKConnectionStatusListenerProxy)) : false;
   }
 
 #if !SWIG_DOTNET_1

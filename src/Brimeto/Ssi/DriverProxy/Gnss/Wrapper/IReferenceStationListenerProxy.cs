@@ -115,8 +115,8 @@ public class IReferenceStationListenerProxy : IDisposable {
         break;
       }
     }
-    // The match must come from this type or a subclass; a lookup that finds nothing returns false.
-    return (methodInfo != null) && typeof(IReferenceStationListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must come from a subclass; a lookup that finds nothing returns false.
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IReferenceStationListenerProxy));
   }
 
   [IReferenceStationListenerProxy.ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateIReferenceStationListenerProxy_0))]

@@ -96,8 +96,8 @@ public class ISatelliteUpdateListenerProxy : IDisposable {
 
   /// <summary>
   /// Searches the runtime type, public and non-public, for that name with exactly matching
-  /// parameter types. IsAssignableFrom also accepts this class, so the base declaration alone makes
-  /// this return true.
+  /// parameter types. Only a subclass declaration counts, so the base declaration alone makes this
+  /// return false.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
     System.Reflection.MethodInfo[] methods = GetType().GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
@@ -121,7 +121,7 @@ public class ISatelliteUpdateListenerProxy : IDisposable {
       }
     }
     if (method != null) {
-      return typeof(ISatelliteUpdateListenerProxy).IsAssignableFrom(method.DeclaringType);
+      return method.DeclaringType.IsSubclassOf(typeof(ISatelliteUpdateListenerProxy));
     } else
     return false;
   }

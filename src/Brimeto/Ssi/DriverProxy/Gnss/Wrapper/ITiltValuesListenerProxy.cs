@@ -102,7 +102,7 @@ public class ITiltValuesListenerProxy : IDisposable {
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     MethodInfo methodInfo  = this.GetType().GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Where(mi => mi.Name.Equals(methodName)).
       Where(mi => mi.GetParameters().Select(p => p.ParameterType).SequenceEqual(methodTypes)).FirstOrDefault();
-    return (methodInfo != null) && typeof(ITiltValuesListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltValuesListenerProxy));
   }
 
 #region Object warpping

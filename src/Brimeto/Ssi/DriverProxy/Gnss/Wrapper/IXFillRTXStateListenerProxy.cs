@@ -120,7 +120,7 @@ public class IXFillRTXStateListenerProxy : global::System.IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IXFillRTXStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IXFillRTXStateListenerProxy));
     return hasDerivedMethod;
   }
 

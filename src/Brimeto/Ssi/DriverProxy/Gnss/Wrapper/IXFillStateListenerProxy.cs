@@ -109,9 +109,9 @@ public class IXFillStateListenerProxy : IDisposable {
         break;
       }
     }
-    // A match declared on this class or any subclass counts, because DeclaringType only has to be
-    // assignable to this type.
-    bool hasDerivedMethod = methodInfo != null && typeof(IXFillStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a match declared on a subclass counts, because DeclaringType has to be a subclass of
+    // this type.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IXFillStateListenerProxy));
     return hasDerivedMethod;
   }
 
