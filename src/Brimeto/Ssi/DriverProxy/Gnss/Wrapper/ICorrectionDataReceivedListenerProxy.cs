@@ -77,7 +77,10 @@ public class ICorrectionDataReceivedListenerProxy : IDisposable {
     lock(swigDelegateToHandle) {
       // Throws KeyNotFoundException if the pointer was never registered or was already released.
       gch = swigDelegateToHandle[intPtr];
-      ((ICorrectionDataReceivedListenerProxy)gch.Target).onCorrectionDataReceivedUpdate(new CorrectionDataReceivedUpdateProxy(ntripDataReceivedUpdate, false));
+      ICorrectionDataReceivedListenerProxy target = gch.Target as ICorrectionDataReceivedListenerProxy;
+      if (target != null) {
+        target.onCorrectionDataReceivedUpdate(new CorrectionDataReceivedUpdateProxy(ntripDataReceivedUpdate, false));
+      }
     }
   }
 
@@ -90,7 +93,7 @@ public class ICorrectionDataReceivedListenerProxy : IDisposable {
 
   private void swigDirectorConnect() {
     // A weak handle keeps the table from holding the listener alive; once collected, Target is
-    // null and a callback would fail the cast.
+    // null and a callback skips it.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // The entry is added only when a subclass declares the method, so a base-only instance gets no
     // managed dispatch.
@@ -105,6 +108,9 @@ public class ICorrectionDataReceivedListenerProxy : IDisposable {
   private void swigReleaseReference() {
     lock(swigDelegateToHandle) {
       swigDelegateToHandle.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
     }
   }
 

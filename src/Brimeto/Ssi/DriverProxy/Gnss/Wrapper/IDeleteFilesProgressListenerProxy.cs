@@ -76,6 +76,9 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
   private void SwigDirectorUnregister() {
     lock(swigDirectorHandles) {
       swigDirectorHandles.Remove(swigCPtr.Handle);
+      if (swigSelfHandle.IsAllocated) {
+        swigSelfHandle.Free();
+      }
     }
   }
 
@@ -108,7 +111,10 @@ public class IDeleteFilesProgressListenerProxy : global::System.IDisposable {
     global::System.Runtime.InteropServices.GCHandle gch;
     lock(swigDirectorHandles) {
       gch = swigDirectorHandles[swigCMem];
-      ((IDeleteFilesProgressListenerProxy)gch.Target).onDeleteProgressUpdate(new DeleteFilesProgressProxy(ajarg0, false));
+      IDeleteFilesProgressListenerProxy target = gch.Target as IDeleteFilesProgressListenerProxy;
+      if (target != null) {
+        target.onDeleteProgressUpdate(new DeleteFilesProgressProxy(ajarg0, false));
+      }
     }
   }
 

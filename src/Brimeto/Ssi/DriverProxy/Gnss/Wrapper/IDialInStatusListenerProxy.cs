@@ -71,9 +71,11 @@ public class IDialInStatusListenerProxy : IDisposable {
     // the derived class did not override the method.
     lock(swigDelegateToHandleMap) {
       handle = swigDelegateToHandleMap[objectPointer];
-      obj = (IDialInStatusListenerProxy) handle.Target;
+      obj = handle.Target as IDialInStatusListenerProxy;
       // The update wrapper is non-owning, so the native side keeps ownership of the update object.
-      obj.onDialInStatusChanged(new DialInStatusUpdateProxy(dialInStatusUpdate, false));
+      if (obj != null) {
+        obj.onDialInStatusChanged(new DialInStatusUpdateProxy(dialInStatusUpdate, false));
+      }
     }
   }
 
@@ -103,6 +105,9 @@ public class IDialInStatusListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDelegateToHandleMap) {
       swigDelegateToHandleMap.Remove(swigCPtr.Handle);
+      if (swigDelegate0.IsAllocated) {
+        swigDelegate0.Free();
+      }
     }
   }
 

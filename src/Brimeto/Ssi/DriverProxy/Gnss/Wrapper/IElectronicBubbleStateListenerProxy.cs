@@ -67,10 +67,12 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
     // at a time. A missing key throws KeyNotFoundException.
     lock(swigDelegateToHandleMap) {
       handle = swigDelegateToHandleMap[objectPointer];
-      obj = (IElectronicBubbleStateListenerProxy) handle.Target;
+      obj = handle.Target as IElectronicBubbleStateListenerProxy;
       // Non-owning wrapper: the update stays owned by the native caller and should not be kept
       // after the handler returns.
-      obj.onElectronicBubbleStateUpdate(new ElectronicBubbleStateUpdateProxy(electronicBubbleStateUpdate, false));
+      if (obj != null) {
+        obj.onElectronicBubbleStateUpdate(new ElectronicBubbleStateUpdateProxy(electronicBubbleStateUpdate, false));
+      }
     }
   }
 
@@ -104,6 +106,9 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDelegateToHandleMap) {
       swigDelegateToHandleMap.Remove(swigCPtr.Handle);
+      if (swigDelegate0.IsAllocated) {
+        swigDelegate0.Free();
+      }
     }
   }
 

@@ -116,8 +116,8 @@ public class IFileImportProgressListenerProxy : IDisposable { [ObjCRuntime.MonoP
   }
 
   private void SwigDirectorConnect() {
-    // A weak handle lets the listener be collected; a callback arriving after collection would
-    // find a null Target.
+    // A weak handle lets the listener be collected; a callback arriving after collection finds a
+    // null Target and is skipped.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only subclasses overriding the method are registered, so plain instances never receive
     // managed upcalls.

@@ -96,6 +96,9 @@ public class IInertialNavigationImuDataListenerProxy : global::System.IDisposabl
     lock(DriverListenerHandles)
     {
       DriverListenerHandles.Remove(swigCPtr.Handle);
+      if (DriverListenerHandle.IsAllocated) {
+        DriverListenerHandle.Free();
+      }
     }
   }
 
@@ -134,7 +137,10 @@ public class IInertialNavigationImuDataListenerProxy : global::System.IDisposabl
       {
         // The indexer throws if cPtr was never registered or was already removed.
         gch = DriverListenerHandles[cPtr];
-        ((IInertialNavigationImuDataListenerProxy)gch.Target).onImuDataUpdate(new InertialNavigationImuDataUpdateProxy(imuDataUpdate, false));
+        IInertialNavigationImuDataListenerProxy target = gch.Target as IInertialNavigationImuDataListenerProxy;
+        if (target != null) {
+          target.onImuDataUpdate(new InertialNavigationImuDataUpdateProxy(imuDataUpdate, false));
+        }
       }
   }
 

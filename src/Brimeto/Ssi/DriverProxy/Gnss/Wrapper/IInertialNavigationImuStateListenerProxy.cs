@@ -94,6 +94,9 @@ public class IInertialNavigationImuStateListenerProxy : global::System.IDisposab
     lock(DriverListenerHandles)
     {
       DriverListenerHandles.Remove(swigCPtr.Handle);
+      if (DriverListenerHandle.IsAllocated) {
+        DriverListenerHandle.Free();
+      }
     }
   }
 
@@ -133,7 +136,10 @@ public class IInertialNavigationImuStateListenerProxy : global::System.IDisposab
         // Throws if the pointer has no entry; the target is null if the listener was already
         // collected.
         gch = DriverListenerHandles[cPtr];
-        ((IInertialNavigationImuStateListenerProxy)gch.Target).onImuStateUpdate(new InertialNavigationImuStateUpdateProxy(imuStateUpdate, false));
+        IInertialNavigationImuStateListenerProxy target = gch.Target as IInertialNavigationImuStateListenerProxy;
+        if (target != null) {
+          target.onImuStateUpdate(new InertialNavigationImuStateUpdateProxy(imuStateUpdate, false));
+        }
       }
   }
 

@@ -79,6 +79,9 @@ public class ILinkErrorListenerProxy : IDisposable {
   private void releaseDirector() {
     lock (swigDirectorObjects) {
       swigDirectorObjects.Remove(swigCPtr.Handle);
+      if (swigGcHandle.IsAllocated) {
+        swigGcHandle.Free();
+      }
     }
   }
 
@@ -113,7 +116,10 @@ public class ILinkErrorListenerProxy : IDisposable {
     global::System.Runtime.InteropServices.GCHandle me = default(global::System.Runtime.InteropServices.GCHandle);
     lock (swigDirectorObjects) {
     me = swigDirectorObjects[objectPointer];
-    ((ILinkErrorListenerProxy) me.Target).onConnectionLost();
+    ILinkErrorListenerProxy target = me.Target as ILinkErrorListenerProxy;
+    if (target != null) {
+      target.onConnectionLost();
+    }
     }
   }
 

@@ -87,6 +87,9 @@ public class ILogInfoListenerProxy : IDisposable {
   private void swigDirectorCleanup() {
     lock(logInfoListenerProxySerializer_0) {
       logInfoListenerProxySerializer_0.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
     }
   }
 
@@ -124,7 +127,10 @@ public class ILogInfoListenerProxy : IDisposable {
     // call runs while the map lock is held, so it blocks other registrations.
     lock(logInfoListenerProxySerializer_0) {
       handle = logInfoListenerProxySerializer_0[intPtr];
-      ((ILogInfoListenerProxy)handle.Target).onLogInfoUpdate(new LogInfoUpdateProxy(logInfoUpdate, false));
+      ILogInfoListenerProxy target = handle.Target as ILogInfoListenerProxy;
+      if (target != null) {
+        target.onLogInfoUpdate(new LogInfoUpdateProxy(logInfoUpdate, false));
+      }
     }
   }
 

@@ -82,6 +82,9 @@ public class IMountPointRequestCallbackProxy : global::System.IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigObjectRegistry) {
       swigObjectRegistry.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
     }
   }
 
@@ -118,10 +121,12 @@ public class IMountPointRequestCallbackProxy : global::System.IDisposable {
     // construct or dispose callback proxies wait until it returns.
     lock(swigObjectRegistry) {
       string c_result = default(string);
-      IMountPointRequestCallbackProxy obj = (IMountPointRequestCallbackProxy)swigObjectRegistry[objectRef].Target;
+      IMountPointRequestCallbackProxy obj = swigObjectRegistry[objectRef].Target as IMountPointRequestCallbackProxy;
       // The list wrapper is created without ownership, so disposing or finalizing it does not free
       // the driver's list.
-      c_result = obj.selectMountPointList(new MountPointListProxy(mountPointList, false));
+      if (obj != null) {
+        c_result = obj.selectMountPointList(new MountPointListProxy(mountPointList, false));
+      }
       return c_result;
     }
   }

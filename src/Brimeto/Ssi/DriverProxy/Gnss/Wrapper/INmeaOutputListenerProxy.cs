@@ -91,6 +91,9 @@ public class INmeaOutputListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDirectors) {
       swigDirectors.Remove(swigCPtr.Handle);
+      if (swigDirectorWeakRef.IsAllocated) {
+        swigDirectorWeakRef.Free();
+      }
     }
   }
 
@@ -123,7 +126,10 @@ public class INmeaOutputListenerProxy : IDisposable {
       // Callbacks are looked up by the native object pointer that native code passes back as
       // jarg1.
       GCHandle director = swigDirectors[jarg1];
-      ((INmeaOutputListenerProxy)director.Target).onNmeaOutput(new NmeaOutputProxy(jarg2, false));
+      INmeaOutputListenerProxy target = director.Target as INmeaOutputListenerProxy;
+      if (target != null) {
+        target.onNmeaOutput(new NmeaOutputProxy(jarg2, false));
+      }
     }
   }
 

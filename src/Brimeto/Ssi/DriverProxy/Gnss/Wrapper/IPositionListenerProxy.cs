@@ -90,7 +90,7 @@ public class IPositionListenerProxy : IDisposable {
   }
 
   private void SwigDirectorDisconnect() {
-    lock(swigDirectorMap) { swigDirectorMap.Remove(swigCPtr.Handle); }
+    lock(swigDirectorMap) { swigDirectorMap.Remove(swigCPtr.Handle); if (gcHandle.IsAllocated) gcHandle.Free(); }
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -125,7 +125,10 @@ public class IPositionListenerProxy : IDisposable {
       // Throws KeyNotFoundException if the native side calls back for an address that was never
       // registered or was already removed.
       GCHandle gch = swigDirectorMap[jarg1];
-      ((IPositionListenerProxy)gch.Target).onPositionUpdate(new PositioningObservationUpdateProxy(jarg2, false));
+      IPositionListenerProxy target = gch.Target as IPositionListenerProxy;
+      if (target != null) {
+        target.onPositionUpdate(new PositioningObservationUpdateProxy(jarg2, false));
+      }
     }
   }
 

@@ -95,6 +95,9 @@ public class IRTCMOnlineTransformationListenerProxy : IDisposable {
     }
     lock (gridResidualsUpdateHandles) {
       gridResidualsUpdateHandles.Remove(handle.Handle);
+      if (gcHandle.IsAllocated) {
+        gcHandle.Free();
+      }
     }
   }
 
@@ -131,7 +134,10 @@ public class IRTCMOnlineTransformationListenerProxy : IDisposable {
     GCHandle interop_target_gch;
     lock (parametersUpdateHandles) {
       interop_target_gch = parametersUpdateHandles[intPtr];
-      ((IRTCMOnlineTransformationListenerProxy)interop_target_gch.Target).onDatumRtcmParametersUpdate(new DatumRtcmParametersUpdateProxy(parameters, false));
+      IRTCMOnlineTransformationListenerProxy target = interop_target_gch.Target as IRTCMOnlineTransformationListenerProxy;
+      if (target != null) {
+        target.onDatumRtcmParametersUpdate(new DatumRtcmParametersUpdateProxy(parameters, false));
+      }
     }
   }
 
@@ -142,7 +148,10 @@ public class IRTCMOnlineTransformationListenerProxy : IDisposable {
     GCHandle interop_target_gch;
     lock (gridResidualsUpdateHandles) {
       interop_target_gch = gridResidualsUpdateHandles[intPtr];
-      ((IRTCMOnlineTransformationListenerProxy)interop_target_gch.Target).onDatumRtcmGridResidualsUpdate(new DatumRtcmGridResidualsUpdateProxy(residuals, false));
+      IRTCMOnlineTransformationListenerProxy target = interop_target_gch.Target as IRTCMOnlineTransformationListenerProxy;
+      if (target != null) {
+        target.onDatumRtcmGridResidualsUpdate(new DatumRtcmGridResidualsUpdateProxy(residuals, false));
+      }
     }
   }
 

@@ -76,6 +76,9 @@ public class IRTKConnectionStatusListenerProxy : IDisposable {
   private void DisconnectDirector() {
     lock (connectionStateChangedHandles) {
       connectionStateChangedHandles.Remove(handle.Handle);
+      if (gcHandle.IsAllocated) {
+        gcHandle.Free();
+      }
     }
   }
 
@@ -112,7 +115,10 @@ public class IRTKConnectionStatusListenerProxy : IDisposable {
     GCHandle interop_target_gch;
     lock (connectionStateChangedHandles) {
       interop_target_gch = connectionStateChangedHandles[intPtr];
-      ((IRTKConnectionStatusListenerProxy)interop_target_gch.Target).onConnectionStateChanged(new RTKConnectionStatusUpdateProxy(ntripConnectionStatusUpdate, false));
+      IRTKConnectionStatusListenerProxy target = interop_target_gch.Target as IRTKConnectionStatusListenerProxy;
+      if (target != null) {
+        target.onConnectionStateChanged(new RTKConnectionStatusUpdateProxy(ntripConnectionStatusUpdate, false));
+      }
     }
   }
 

@@ -95,6 +95,9 @@ public class IRTXInitializationStateListenerProxy : IDisposable {
   private void OnUnManagedToManagedDispatchRelease() {
     lock(managedIRTXInitializationStateListenerProxyObjectDictionary) {
       managedIRTXInitializationStateListenerProxyObjectDictionary.Remove(swigCPtr.Handle);
+      if (gcHandle.IsAllocated) {
+        gcHandle.Free();
+      }
     }
   }
 
@@ -137,7 +140,10 @@ public class IRTXInitializationStateListenerProxy : IDisposable {
       // Throws KeyNotFoundException if the pointer was never registered or already removed; Target
       // is null if the weak handle's object has been collected.
       gcHandle = managedIRTXInitializationStateListenerProxyObjectDictionary[intPtr];
-      ((IRTXInitializationStateListenerProxy)gcHandle.Target).onRTXInitializationStateUpdate(new RTXInitializationStateUpdateProxy(rtxInitializationStateUpdate, false));
+      IRTXInitializationStateListenerProxy target = gcHandle.Target as IRTXInitializationStateListenerProxy;
+      if (target != null) {
+        target.onRTXInitializationStateUpdate(new RTXInitializationStateUpdateProxy(rtxInitializationStateUpdate, false));
+      }
     }
   }
 

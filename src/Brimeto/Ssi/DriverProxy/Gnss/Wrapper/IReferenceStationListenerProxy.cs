@@ -93,6 +93,9 @@ public class IReferenceStationListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (swigDelegates0) {
       swigDelegates0.Remove(swigCPtr.Handle);
+      if (swigDelegateOnReferenceStationUpdate_0.IsAllocated) {
+        swigDelegateOnReferenceStationUpdate_0.Free();
+      }
     }
   }
 
@@ -125,10 +128,12 @@ public class IReferenceStationListenerProxy : IDisposable {
       // Throws KeyNotFoundException if native code calls back for a handle that was never
       // registered or was already removed.
       GCHandle handle = swigDelegates0[jarg1];
-      IReferenceStationListenerProxy obj = (IReferenceStationListenerProxy)handle.Target;
+      IReferenceStationListenerProxy obj = handle.Target as IReferenceStationListenerProxy;
       // The update is wrapped without ownership, so the listener must not keep it past the
       // callback.
-      obj.onReferenceStationUpdate(new ReferenceStationUpdateProxy(jarg2, false));
+      if (obj != null) {
+        obj.onReferenceStationUpdate(new ReferenceStationUpdateProxy(jarg2, false));
+      }
     }
   }
 

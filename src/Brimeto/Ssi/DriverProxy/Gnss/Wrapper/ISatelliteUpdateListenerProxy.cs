@@ -90,6 +90,9 @@ public class ISatelliteUpdateListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (swigHandles) {
       swigHandles.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
     }
 
   }
@@ -138,7 +141,10 @@ public class ISatelliteUpdateListenerProxy : IDisposable {
     lock (swigHandles) {
       //Look up the GCHandle in the dictionary
       handle = swigHandles[cPtr];
-      ((ISatelliteUpdateListenerProxy)handle.Target).onSatelliteUpdate(new SatelliteUpdateProxy(satelliteUpdate, false));
+      ISatelliteUpdateListenerProxy target = handle.Target as ISatelliteUpdateListenerProxy;
+      if (target != null) {
+        target.onSatelliteUpdate(new SatelliteUpdateProxy(satelliteUpdate, false));
+      }
     }
   }
 

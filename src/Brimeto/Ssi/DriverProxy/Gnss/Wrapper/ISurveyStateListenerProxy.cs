@@ -90,6 +90,9 @@ public class ISurveyStateListenerProxy : IDisposable {
   private void swigDirectorDisconnect() {
     lock(swigMethodLookup) {
       swigMethodLookup.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
+      }
     }
   }
 
@@ -130,7 +133,10 @@ public class ISurveyStateListenerProxy : IDisposable {
     // wrapped non-owning, so the native side keeps ownership.
     lock(swigMethodLookup) {
       GCHandle gch = swigMethodLookup[intPtr];
-      ((ISurveyStateListenerProxy)gch.Target).onSurveyStateChanged(new SurveyStateUpdateProxy(surveyStateUpdate, false));
+      ISurveyStateListenerProxy target = gch.Target as ISurveyStateListenerProxy;
+      if (target != null) {
+        target.onSurveyStateChanged(new SurveyStateUpdateProxy(surveyStateUpdate, false));
+      }
     }
   }
 

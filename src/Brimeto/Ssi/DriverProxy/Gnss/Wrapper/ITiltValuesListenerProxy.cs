@@ -97,6 +97,9 @@ public class ITiltValuesListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (swigDelegatesMethodAllocation) {
       swigDelegatesMethodAllocation.Remove(swigCPtr.Handle);
+      if (gch.IsAllocated) {
+        gch.Free();
+      }
     }
   }
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {

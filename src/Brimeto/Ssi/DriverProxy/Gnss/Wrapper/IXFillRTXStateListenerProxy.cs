@@ -96,6 +96,9 @@ public class IXFillRTXStateListenerProxy : global::System.IDisposable {
   private void ReleaseSwigDelegates() {
     lock (csharpSwigDelegateHandleDictionary) {
       csharpSwigDelegateHandleDictionary.Remove(swigCPtr.Handle);
+      if (swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy.IsAllocated) {
+        swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy.Free();
+      }
     }
   }
 
@@ -134,7 +137,10 @@ public class IXFillRTXStateListenerProxy : global::System.IDisposable {
     lock (csharpSwigDelegateHandleDictionary) {
       // The key is the native listener address that native code passes back on each call.
       global::System.Runtime.InteropServices.GCHandle gch = csharpSwigDelegateHandleDictionary[intPtr];
-      ((IXFillRTXStateListenerProxy)gch.Target).onXFillRTXStateChanged(new XFillRTXStateUpdateProxy(xfillStateUpdate, false));
+      IXFillRTXStateListenerProxy target = gch.Target as IXFillRTXStateListenerProxy;
+      if (target != null) {
+        target.onXFillRTXStateChanged(new XFillRTXStateUpdateProxy(xfillStateUpdate, false));
+      }
     }
   }
 

@@ -87,6 +87,9 @@ public class IXFillStateListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDelegateToNative) {
       swigDelegateToNative.Remove(swigCPtr.Handle);
+      if (swigDelegate0.IsAllocated) {
+        swigDelegate0.Free();
+      }
     }
   }
 
@@ -124,7 +127,10 @@ public class IXFillStateListenerProxy : IDisposable {
       // The indexer throws KeyNotFoundException if the address was never registered or Dispose
       // already removed it.
       handle = swigDelegateToNative[objectHandle];
-      ((IXFillStateListenerProxy)handle.Target).onXFillStateChanged(new XFillStateUpdateProxy(xfillStateUpdate, false));
+      IXFillStateListenerProxy target = handle.Target as IXFillStateListenerProxy;
+      if (target != null) {
+        target.onXFillStateChanged(new XFillStateUpdateProxy(xfillStateUpdate, false));
+      }
     }
   }
 
