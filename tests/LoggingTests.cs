@@ -125,6 +125,14 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
         }
 
         [Fact]
+        public void ANewAntennaHeightParameterStartsFromTheActiveAntennasHeight()
+        {
+            LogAntennaHeightParameter height = Log(Receiver.Edited("height = 1.25")).CreateLogParameter(LogParameterType.LogAntennaHeight);
+
+            Assert.Equal(1.25, height.HeightConfiguration.AntennaHeight);
+        }
+
+        [Fact]
         public void ARunningSessionReportsWhatItLogs()
         {
             // The receiver's three files take 4120576 bytes of its capacity: 500000 bytes stay free.
