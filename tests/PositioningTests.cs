@@ -65,7 +65,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             positioning.StartPositioning(new PositioningSettings(new IPositioningParameter[] { rateParameter, stateParameter }));
             Assert.True(run.Wait(() => run.Updates.Count >= updates));
             positioning.StopPositioning();
-            Assert.True(run.Wait(() => run.States.LastOrDefault() == StreamingState.Stopped));
+            Assert.True(run.Wait(() => run.States.Count > 0 && run.States.Last() == StreamingState.Stopped));
             return run;
         }
 
@@ -77,7 +77,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Tests
             tilt.StartPositioning();
             Assert.True(run.Wait(() => run.Updates.Count >= 1));
             tilt.StopPositioning();
-            Assert.True(run.Wait(() => run.States.LastOrDefault() == StreamingState.Stopped));
+            Assert.True(run.Wait(() => run.States.Count > 0 && run.States.Last() == StreamingState.Stopped));
             return run;
         }
 
