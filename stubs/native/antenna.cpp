@@ -1,4 +1,4 @@
-// Stand-in for the receiver's native driver library (a device): the antenna interface (J2). The
+// Stand-in for the receiver's native driver library (a device): the antenna interface. The
 // receiver's antennas come from the [antenna] sections of the receiver file at connect; the host
 // reads and writes them in place and selects the one in use.
 #include "core.hpp"

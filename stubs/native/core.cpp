@@ -273,7 +273,7 @@ EXPORT void CSharp_delete_Object(void* self) {
     if (obj && obj->managed) delete obj;
 }
 
-// ---- sensor properties (J1) ----------------------------------------------------------------
+// ---- sensor properties ---------------------------------------------------------------------
 
 enum SensorPropertyNumber { NumberOfChannels, ReceiverId, IsCatalystReceiver };
 

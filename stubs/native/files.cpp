@@ -1,4 +1,4 @@
-// Stand-in for the receiver's native driver library (a device): the logged sessions (J13) and the
+// Stand-in for the receiver's native driver library (a device): the logged sessions and the
 // files on the receiver (C7-C9). Both are lists in the sensor's state, loaded from the [session]
 // and [file] sections of the receiver file at connect, so that logging can append to them; an
 // import writes a file of the receiver file's size into the host's folder, in steps on a thread of

@@ -1,5 +1,5 @@
-// Stand-in for the receiver's native driver library (a device): positioning (J3, J4) and tilted
-// measurement (J8). The supported parameters and the receiver's current rate and motion state
+// Stand-in for the receiver's native driver library (a device): positioning and tilted
+// measurement. The supported parameters and the receiver's current rate and motion state
 // come from the [positioning] section; started positioning streams one observation update per
 // period of the rate set, built from the [epoch] sections in turn, until it is stopped.
 #include "core.hpp"
@@ -86,7 +86,7 @@ static void load_positioning(Sensor* sensor) {
 }
 static bool registered = (connect_hooks().push_back(load_positioning), true);
 
-// ---- parameters (J3) -----------------------------------------------------------------------
+// ---- parameters ----------------------------------------------------------------------------
 
 EXPORT void* ISsiPositioningProxy_listSupportedPositioningParameterTypes(void* self) {
     return vector_of(self, "PositioningParameterType", "positioning_parameters");
@@ -133,7 +133,7 @@ EXPORT void* CSharp_new_PositioningSettingsProxy() { return fresh("PositioningSe
 EXPORT void CSharp_PositioningSettingsProxy_add(void* self, void* parameter) { static_cast<Obj*>(self)->items.push_back(static_cast<Obj*>(parameter)); }
 EXPORT void* CSharp_PositioningSettingsProxy_getParameters(void* self) { return self; }
 
-// ---- streaming observations (J4, J8) -------------------------------------------------------
+// ---- streaming observations ----------------------------------------------------------------
 
 // The observations an [epoch] section gives: each is sent when its first key is in the epoch,
 // with the values of its keys under the field names its getters read ("key:field" where they

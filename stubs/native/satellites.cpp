@@ -1,4 +1,4 @@
-// Stand-in for the receiver's native driver library (a device): the satellites interface (J5, J6).
+// Stand-in for the receiver's native driver library (a device): the satellites interface.
 // The receiver's satellites come from the [satellite] sections of the receiver file and its mask
 // from the [satellites] section at connect; the mask set by the host decides which satellites and
 // signals the updates of a satellite stream carry.

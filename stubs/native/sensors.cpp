@@ -64,7 +64,7 @@ static Obj* copy(void* from, Obj* to) {
 // Listeners are called from the library's own thread; the caller waits for it.
 static void on_own_thread(const std::function<void()>& work) { std::thread(work).join(); }
 
-// ---- motion sensors: electronic bubble (J7) and IMU (J9) -----------------------------------
+// ---- motion sensors: electronic bubble and IMU ---------------------------------------------
 
 static std::map<Obj*, Streamer> streams;  // by interface object
 
@@ -246,7 +246,7 @@ IGNORE_(CSharp_IElectronicBubbleStateListenerProxy_onElectronicBubbleStateUpdate
 IGNORE_(CSharp_IInertialNavigationImuDataListenerProxy_onImuDataUpdate)
 IGNORE_(CSharp_IInertialNavigationImuStateListenerProxy_onImuStateUpdate)
 
-// ---- calibrations (J10) --------------------------------------------------------------------
+// ---- calibrations --------------------------------------------------------------------------
 
 // The calibrations of the receiver file, each with its steps; those of an earlier connection stay
 // alive, since a host may still hold them.
@@ -309,7 +309,7 @@ EXPORT void* CSharp_IBiasCalibrationProxy_getBiasCalibration(void* c) { return c
 EXPORT void* CSharp_IMechanicalMisalignmentCalibration_getMechanicalMisalignmentCalibration(void* c) { return calibration_as(c, MECHANICAL_MISALIGNMENT); }
 EXPORT void* CSharp_IMechanicalMisalignmentCalibrationReset_getMechanicalMisalignmentCalibrationReset(void* c) { return calibration_as(c, MECHANICAL_MISALIGNMENT_RESET); }
 
-// ---- correction values (J11), subscriptions (J12), option code (J14) -----------------------
+// ---- correction values, subscriptions, option code -----------------------------------------
 
 // The IMU's centering alignment error: its X and Y values in the [imu] section.
 static std::vector<std::string> centering_error(void* self) { return words(section(self, "imu").get("imu_centering_error")); }
