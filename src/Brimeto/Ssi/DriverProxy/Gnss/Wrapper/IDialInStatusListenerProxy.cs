@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 public class IDialInStatusListenerProxy : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  GCHandle swigDelegate0;
+  GCHandle swigGCHandle;
 
   internal IDialInStatusListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -92,12 +92,12 @@ public class IDialInStatusListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // The handle is weak so that the dispatch map does not keep the listener alive. Target becomes
     // null once it is collected.
-    swigDelegate0 = GCHandle.Alloc(this, GCHandleType.Weak);
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only overriding subclasses are added. The base implementation is not registered, which would
     // otherwise send the callback back into itself.
     if (SwigDerivedClassHasMethod("onDialInStatusChanged", swigMethodTypes0))
       lock(swigDelegateToHandleMap) {
-      swigDelegateToHandleMap.Add(swigCPtr.Handle, swigDelegate0);
+      swigDelegateToHandleMap.Add(swigCPtr.Handle, swigGCHandle);
     }
     CorrectionSources.GnssNative.CSharp_IDialInStatusListenerProxy_director_connect(swigCPtr, swigCallbackIDialInStatusListenerProxy_0);
   }
@@ -105,8 +105,8 @@ public class IDialInStatusListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDelegateToHandleMap) {
       swigDelegateToHandleMap.Remove(swigCPtr.Handle);
-      if (swigDelegate0.IsAllocated) {
-        swigDelegate0.Free();
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
       }
     }
   }

@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 public class IElectronicBubbleStateListenerProxy : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  GCHandle swigDelegate0;
+  GCHandle swigGCHandle;
 
   internal IElectronicBubbleStateListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -93,12 +93,12 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // A weak handle lets the listener be collected. The native side is still connected unless
     // Dispose runs.
-    swigDelegate0 = GCHandle.Alloc(this, GCHandleType.Weak);
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Without an override the pointer is not registered, which prevents infinite recursion through
     // the base method.
     if (SwigDerivedClassHasMethod("onElectronicBubbleStateUpdate", swigMethodTypes0))
       lock(swigDelegateToHandleMap) {
-      swigDelegateToHandleMap.Add(swigCPtr.Handle, swigDelegate0);
+      swigDelegateToHandleMap.Add(swigCPtr.Handle, swigGCHandle);
     }
     CorrectionSources.GnssNative.CSharp_IElectronicBubbleStateListenerProxy_director_connect(swigCPtr, swigCallbackIElectronicBubbleStateListenerProxy_0);
   }
@@ -106,8 +106,8 @@ public class IElectronicBubbleStateListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock(swigDelegateToHandleMap) {
       swigDelegateToHandleMap.Remove(swigCPtr.Handle);
-      if (swigDelegate0.IsAllocated) {
-        swigDelegate0.Free();
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
       }
     }
   }

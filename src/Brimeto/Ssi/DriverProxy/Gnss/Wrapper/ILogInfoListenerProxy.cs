@@ -75,8 +75,8 @@ public class ILogInfoListenerProxy : IDisposable {
     // Only subclasses that override onLogInfoUpdate are registered, so the base alone gets no
     // callbacks.
     if (SwigDerivedClassHasMethod("onLogInfoUpdate", swigMethodTypes0)) {
-      lock(logInfoListenerProxySerializer_0) {
-        logInfoListenerProxySerializer_0.Add(swigCPtr.Handle, swigGCHandle);
+      lock(swigDirectorHandles) {
+        swigDirectorHandles.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
     // The same static delegate serves every instance; the native pointer passed back selects the
@@ -85,8 +85,8 @@ public class ILogInfoListenerProxy : IDisposable {
   }
 
   private void swigDirectorCleanup() {
-    lock(logInfoListenerProxySerializer_0) {
-      logInfoListenerProxySerializer_0.Remove(swigCPtr.Handle);
+    lock(swigDirectorHandles) {
+      swigDirectorHandles.Remove(swigCPtr.Handle);
       if (swigGCHandle.IsAllocated) {
         swigGCHandle.Free();
       }
@@ -125,8 +125,8 @@ public class ILogInfoListenerProxy : IDisposable {
     GCHandle handle = default(GCHandle);
     // The lookup throws if the pointer was never registered or was already removed; the listener
     // call runs while the map lock is held, so it blocks other registrations.
-    lock(logInfoListenerProxySerializer_0) {
-      handle = logInfoListenerProxySerializer_0[intPtr];
+    lock(swigDirectorHandles) {
+      handle = swigDirectorHandles[intPtr];
       ILogInfoListenerProxy target = handle.Target as ILogInfoListenerProxy;
       if (target != null) {
         target.onLogInfoUpdate(new LogInfoUpdateProxy(logInfoUpdate, false));
@@ -139,7 +139,7 @@ public class ILogInfoListenerProxy : IDisposable {
   /// </summary>
   private static SwigDelegateILogInfoListenerProxy_0 swigDelegateLogInfoListenerProxy_0 = new SwigDelegateILogInfoListenerProxy_0(SwigDirectorlogInfoUpdate);
   private static Type[] swigMethodTypes0 = new Type[] { typeof(LogInfoUpdateProxy) };
-  private static Dictionary<IntPtr, GCHandle> logInfoListenerProxySerializer_0 = new Dictionary<IntPtr, GCHandle>();
+  private static Dictionary<IntPtr, GCHandle> swigDirectorHandles = new Dictionary<IntPtr, GCHandle>();
 
   /// <summary>
   /// Local attribute types stand in for the Mono ones, so the callback markings compile on .NET

@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 public class IReferenceStationListenerProxy : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  private GCHandle swigDelegateOnReferenceStationUpdate_0;
+  private GCHandle swigGCHandle;
 
   internal IReferenceStationListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -77,12 +77,12 @@ public class IReferenceStationListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // A weak handle keeps the registry from holding this object alive; the finalizer can still run
     // and disconnect it.
-    swigDelegateOnReferenceStationUpdate_0 = GCHandle.Alloc(this, GCHandleType.Weak);
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only a subclass override with exactly one ReferenceStationUpdateProxy parameter gets
     // registered.
     if (SwigDerivedClassHasMethod("onReferenceStationUpdate", swigMethodTypes0)) {
       lock (swigDelegates0) {
-        swigDelegates0.Add(swigCPtr.Handle, swigDelegateOnReferenceStationUpdate_0);
+        swigDelegates0.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
     // The static delegate is passed, and its static field keeps it from being collected while
@@ -93,8 +93,8 @@ public class IReferenceStationListenerProxy : IDisposable {
   private void SwigDirectorDisconnect() {
     lock (swigDelegates0) {
       swigDelegates0.Remove(swigCPtr.Handle);
-      if (swigDelegateOnReferenceStationUpdate_0.IsAllocated) {
-        swigDelegateOnReferenceStationUpdate_0.Free();
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
       }
     }
   }

@@ -87,16 +87,16 @@ public class ITiltValuesListenerProxy : IDisposable {
     // Only instances registered here get native callbacks routed to onTiltValuesUpdate; the check
     // finds the method by name and exact parameter types.
     if ( SwigDerivedClassHasMethod("onTiltValuesUpdate", swigMethodTypes2) ) {
-      lock (swigDelegatesMethodAllocation) {
-        swigDelegatesMethodAllocation.Add(swigCPtr.Handle, gch);
+      lock (swigDirectorHandles) {
+        swigDirectorHandles.Add(swigCPtr.Handle, gch);
       }
     }
     GnssNative.CSharp_ITiltValuesListenerProxy_director_connect(swigCPtr, swigDelegate0);
   }
 
   private void SwigDirectorDisconnect() {
-    lock (swigDelegatesMethodAllocation) {
-      swigDelegatesMethodAllocation.Remove(swigCPtr.Handle);
+    lock (swigDirectorHandles) {
+      swigDirectorHandles.Remove(swigCPtr.Handle);
       if (gch.IsAllocated) {
         gch.Free();
       }
@@ -116,10 +116,10 @@ public class ITiltValuesListenerProxy : IDisposable {
 [ObjCRuntime.MonoPInvokeCallback(typeof(SwigDelegateITiltValuesListenerProxy_0))]
 private static void SwigDirectorTiltValuesUpdateSwigExternalCMarshall(IntPtr intPtr, IntPtr tiltValueUpdate) {
   System.Runtime.InteropServices.GCHandle gch;
-  lock (swigDelegatesMethodAllocation) {
+  lock (swigDirectorHandles) {
     // Runs under the same lock as registration and removal, so an entry cannot vanish
     // mid-dispatch.
-    gch = swigDelegatesMethodAllocation[intPtr];
+    gch = swigDirectorHandles[intPtr];
     ITiltValuesListenerProxy target = gch.Target as ITiltValuesListenerProxy;
     if (target != null) {
       target.onTiltValuesUpdate(new TiltValuesUpdateProxy(tiltValueUpdate, false) );
@@ -147,7 +147,7 @@ private static void SwigDirectorTiltValuesUpdateSwigExternalCMarshall(IntPtr int
   /// driver may call it.
   /// </summary>
   private static SwigDelegateITiltValuesListenerProxy_0 swigDelegate0 = new SwigDelegateITiltValuesListenerProxy_0(SwigDirectorTiltValuesUpdateSwigExternalCMarshall);
-  private static System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> swigDelegatesMethodAllocation = new System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle>();
+  private static System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle> swigDirectorHandles = new System.Collections.Generic.Dictionary<IntPtr, System.Runtime.InteropServices.GCHandle>();
 
   // ---- DIRECTOR EXTENSION END
 }

@@ -11,7 +11,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
 public class IXFillRTXStateListenerProxy : global::System.IDisposable {
   private global::System.Runtime.InteropServices.HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  private global::System.Runtime.InteropServices.GCHandle swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy;
+  private global::System.Runtime.InteropServices.GCHandle swigGCHandle;
   /// <summary>
   /// The delegate is static so the function pointer handed to native code stays reachable and is
   /// not collected while native code may still call it.
@@ -81,12 +81,12 @@ public class IXFillRTXStateListenerProxy : global::System.IDisposable {
 
   private void SwigDirectorConnect() {
     // The handle is weak, so the map does not keep the wrapper alive.
-    swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy = global::System.Runtime.InteropServices.GCHandle.Alloc(this, global::System.Runtime.InteropServices.GCHandleType.Weak);
+    swigGCHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this, global::System.Runtime.InteropServices.GCHandleType.Weak);
     // The wrapper is registered only when its type has onXFillRTXStateChanged with exactly one
     // XFillRTXStateUpdateProxy parameter.
     if (SwigDerivedClassHasMethod("onXFillRTXStateChanged", swigMethodTypesonXFillRTXStateChanged_IXFillRTXStateListenerProxy)) {
       lock (csharpSwigDelegateHandleDictionary) {
-        csharpSwigDelegateHandleDictionary.Add(swigCPtr.Handle, swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy);
+        csharpSwigDelegateHandleDictionary.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
     // Registration comes before connecting, so an early callback finds its map entry.
@@ -96,8 +96,8 @@ public class IXFillRTXStateListenerProxy : global::System.IDisposable {
   private void ReleaseSwigDelegates() {
     lock (csharpSwigDelegateHandleDictionary) {
       csharpSwigDelegateHandleDictionary.Remove(swigCPtr.Handle);
-      if (swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy.IsAllocated) {
-        swigDelegateOnXFillRTXStateChanged_IXFillRTXStateListenerProxy.Free();
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
       }
     }
   }

@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverProxy.Gnss.Wrapper {
 public class IXFillStateListenerProxy : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
-  private GCHandle swigDelegate0;
+  private GCHandle swigGCHandle;
 
   internal IXFillStateListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
@@ -74,21 +74,21 @@ public class IXFillStateListenerProxy : IDisposable {
   private void SwigDirectorConnect() {
     // A weak handle keeps the registration from holding this object alive, so the finalizer can
     // still run and unregister it.
-    swigDelegate0 = GCHandle.Alloc(this, GCHandleType.Weak);
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     if (SwigDerivedClassHasMethod("onXFillStateChanged", swigMethodTypes0))
-      lock(swigDelegateToNative) {
+      lock(swigDirectorHandles) {
         // Keyed by native address, which is what the static callback receives to find this
         // instance.
-        swigDelegateToNative.Add(swigCPtr.Handle, swigDelegate0);
+        swigDirectorHandles.Add(swigCPtr.Handle, swigGCHandle);
       }
     CorrectionSources.GnssNative.CSharp_IXFillStateListenerProxy_director_connect(swigCPtr, swigDelegate0Callback);
   }
 
   private void SwigDirectorDisconnect() {
-    lock(swigDelegateToNative) {
-      swigDelegateToNative.Remove(swigCPtr.Handle);
-      if (swigDelegate0.IsAllocated) {
-        swigDelegate0.Free();
+    lock(swigDirectorHandles) {
+      swigDirectorHandles.Remove(swigCPtr.Handle);
+      if (swigGCHandle.IsAllocated) {
+        swigGCHandle.Free();
       }
     }
   }
@@ -123,10 +123,10 @@ public class IXFillStateListenerProxy : IDisposable {
     GCHandle handle;
     // The lock stays held while the handler runs, so callbacks for all listeners run one at a
     // time. The update wrapper passed in does not own its native object.
-    lock(swigDelegateToNative) {
+    lock(swigDirectorHandles) {
       // The indexer throws KeyNotFoundException if the address was never registered or Dispose
       // already removed it.
-      handle = swigDelegateToNative[objectHandle];
+      handle = swigDirectorHandles[objectHandle];
       IXFillStateListenerProxy target = handle.Target as IXFillStateListenerProxy;
       if (target != null) {
         target.onXFillStateChanged(new XFillStateUpdateProxy(xfillStateUpdate, false));
@@ -140,7 +140,7 @@ public class IXFillStateListenerProxy : IDisposable {
   private static SwigDelegateIXFillStateListenerProxy_0 swigDelegate0Callback = new SwigDelegateIXFillStateListenerProxy_0(SwigDirectorXFillStateChanged);
 
   private static System.Type[] swigMethodTypes0 = new System.Type[] { typeof(XFillStateUpdateProxy) };
-  private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigDelegateToNative = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
+  private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigDirectorHandles = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
   public class ObjCRuntime {
     public class MonoPInvokeCallbackAttribute : global::System.Attribute {
       private global::System.Type type;
