@@ -25,8 +25,8 @@ namespace CorrectionSources
     /// </summary>
     internal class NtripCorrectionSource2 : CorrectionDataSourceNTRIPWithVRSPositionSettings, IProxyObjectHolder<ICorrectionDataSourceProxy>
     {
-        private readonly ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>      _connectionStatusChangedListenerBridgeContainerContainer;
-        private readonly ListenerBridgeContainer<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs, MountPointRequestListener>      _mountPointRequestedListenerBridgeContainerContainer;
+        private readonly ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>      _connectionStatusChangedListenerBridgeContainer;
+        private readonly ListenerBridgeContainer<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs, MountPointRequestListener>      _mountPointRequestedListenerBridgeContainer;
 
         private int _numberOfEventListeners = 0;
         private readonly List<MountPointRequestListener> _mountPointRequestListeners = new List<MountPointRequestListener>();
@@ -42,10 +42,10 @@ namespace CorrectionSources
             UpdateFromProxy();
             // Connection status listeners go straight to the driver's add and remove methods, so
             // each subscriber is registered there.
-            _connectionStatusChangedListenerBridgeContainerContainer = new ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>(sensor, getCorrectionDataSourceNTRIPWithVRSPositionSettings().addConnectionStateListener, getCorrectionDataSourceNTRIPWithVRSPositionSettings().removeConnectionStateListener);
+            _connectionStatusChangedListenerBridgeContainer = new ListenerBridgeContainer<NtripConnectionStatusChangedEventArgs, NtripConnectionStatusListener>(sensor, getCorrectionDataSourceNTRIPWithVRSPositionSettings().addConnectionStateListener, getCorrectionDataSourceNTRIPWithVRSPositionSettings().removeConnectionStateListener);
             // Mount-point requests go through the counting methods below instead of the driver
             // directly, because the driver takes a single callback rather than a list.
-            _mountPointRequestedListenerBridgeContainerContainer = new ListenerBridgeContainer<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs, MountPointRequestListener>(sensor, AddMountPointRequestedListener, RemoveMountPointRequestedListener);
+            _mountPointRequestedListenerBridgeContainer = new ListenerBridgeContainer<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs, MountPointRequestListener>(sensor, AddMountPointRequestedListener, RemoveMountPointRequestedListener);
         }
 
         /// <summary>
@@ -69,14 +69,14 @@ namespace CorrectionSources
 
         public override event EventHandler<NtripConnectionStatusChangedEventArgs> ConnectionStatusChanged
         {
-            add { _connectionStatusChangedListenerBridgeContainerContainer.Add(value); }
-            remove { _connectionStatusChangedListenerBridgeContainerContainer.Remove(value); }
+            add { _connectionStatusChangedListenerBridgeContainer.Add(value); }
+            remove { _connectionStatusChangedListenerBridgeContainer.Remove(value); }
         }
 
         public override event EventHandler<Brimeto.Ssi.Interfaces.Gnss.Rtk.MountPointRequestedEventArgs> MountPointRequested
         {
-            add { _mountPointRequestedListenerBridgeContainerContainer.Add(value); }
-            remove { _mountPointRequestedListenerBridgeContainerContainer.Remove(value); }
+            add { _mountPointRequestedListenerBridgeContainer.Add(value); }
+            remove { _mountPointRequestedListenerBridgeContainer.Remove(value); }
         }
 
         public override CorrectionDataFormat DataFormat
